@@ -135,7 +135,7 @@ namespace OLMFileExporter
             }
         }
 
-        private bool _trialMode = true;
+        private bool _trialMode { get { return Program.isDemo; } set { Program.isDemo = value; } }
         private List<MailMessage> lstMail = new List<MailMessage>();
         private ArrayList arrFiles = new ArrayList();
         private Thread MainThread = null;
@@ -1004,7 +1004,7 @@ namespace OLMFileExporter
                             catch { }
                             try
                             {
-                                clsv.EndDate = mymapitask.StartDate.ToString();
+                                clsv.EndDate = mymapitask.DueDate.ToString();
                             }
                             catch { }
                             BindGridTasks(clsv);
@@ -1028,7 +1028,7 @@ namespace OLMFileExporter
                             }
 
                             NotesClass clsv = new NotesClass();
-                            string Subject = clsv.Subject;
+                            string Subject = mymapinote.Subject;
                             if (Subject == null)
                             {
                                 Subject = string.Empty;
@@ -2147,8 +2147,21 @@ namespace OLMFileExporter
                     if (obj.Incr == -11)
                     {
                         dataGridView1.Rows.Clear();
-                        dataGridView1.Columns.Clear();
-                        
+                        try
+                        {
+                            int Ct = dataGridView1.Columns.Count - 2;
+                            for (int i = 0; i < Ct; i++)
+                            {
+                                dataGridView1.Columns.RemoveAt(2);
+                            }
+                        }
+                        catch { }
+                        splitContainer3.Panel1Collapsed = false;
+                        dataGridView1.Columns.Add("Subject", "Subject");
+                        dataGridView1.Columns.Add("StartDate", "StartDate");
+                        dataGridView1.Columns.Add("EndDate", "EndDate");
+                        dataGridView1.Columns.Add("SenderName", "SenderName");
+                        dataGridView1.Columns.Add("Body", "Body");
                     }
                     else
                     {
@@ -2196,8 +2209,19 @@ namespace OLMFileExporter
                     if (obj.Incr == -11)
                     {
                         dataGridView1.Rows.Clear();
-                        dataGridView1.Columns.Clear();
-                        
+                        try
+                        {
+                            int Ct = dataGridView1.Columns.Count - 2;
+                            for (int i = 0; i < Ct; i++)
+                            {
+                                dataGridView1.Columns.RemoveAt(2);
+                            }
+                        }
+                        catch { }
+                        splitContainer3.Panel1Collapsed = false;
+                        dataGridView1.Columns.Add("Subject", "Subject");
+                        dataGridView1.Columns.Add("CreationDate", "CreationDate");
+                        dataGridView1.Columns.Add("Body", "Body");
                     }
                     else
                     {

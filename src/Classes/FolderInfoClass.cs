@@ -1,0 +1,6 @@
+namespace OLMFileExporter
+{
+    public class FolderInfoClass
+    {
+    }
+}
