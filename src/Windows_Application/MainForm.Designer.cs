@@ -213,7 +213,7 @@ namespace OLMFileExporter
                 if (treeViewLeftMenu.InvokeRequired)
                 {
                     _LoadOLM call = new _LoadOLM(LoadOLM);
-                    this.Invoke(call);
+                    treeViewLeftMenu.Invoke(call);
                 }
                 else
                 {
