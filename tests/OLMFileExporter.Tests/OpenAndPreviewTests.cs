@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using LorsaRix.Common.Gui;
 using Xunit;
 
 namespace OLMFileExporter.Tests
@@ -26,6 +27,30 @@ namespace OLMFileExporter.Tests
                 "OLM File", @"OLM File\Inbox bold", @"OLM File\Inbox\Projects bold", @"OLM File\Sent Items bold", @"OLM File\Empty",
                 @"OLM File\Contacts bold", @"OLM File\Calendar bold", @"OLM File\Tasks bold", @"OLM File\Notes bold"
             }, tree);
+        }
+
+        [Fact]
+        public void AddFileOpensAnotherWindowForAnotherFile()
+        {
+            string second = OlmFiles.Write(Path.Combine(Ui.TempFolder(), "second.olm"));
+            Ui.Run(() =>
+            {
+                MainForm first = Ui.Open(OlmFiles.Write(Path.Combine(Ui.TempFolder(), "first.olm")));
+                Ui.Answer<frmNag>(nag => Ui.Click(nag, "btnContinue"));
+                Ui.Answer<BrowseForm>(browse =>
+                {
+                    Ui.Find<TextBox>(browse, "txtFile").Text = second;
+                    Ui.Click(browse, "btnOK");
+                });
+                Ui.ClickTool(first, "btnAddFile");
+                TreeView tree = Ui.Find<TreeView>(Program.objMainForm, "treeViewLeftMenu");
+                Ui.WaitFor(() => Ui.Nodes(tree.Nodes).Count() == 9);
+                Assert.NotSame(first, Program.objMainForm);
+                Assert.False(first.Visible);
+                Assert.Equal(second, Program.OLMFile);
+                Program.objMainForm.Dispose();
+                first.Dispose();
+            });
         }
 
         [Fact]
