@@ -1,4 +1,3 @@
-// Stand-in: the maker's LorsaRix licensing and GUI library cannot be had; see ActivateFeature.cs.
 namespace OLMFileExporter
 {
     partial class ActivateFeature

@@ -1,5 +1,3 @@
-// Stand-in: the maker's LorsaRix licensing and GUI library cannot be had, so this dialog
-// hands feature keys to the LorsaRix stand-in, which refuses every key and stores nothing.
 namespace OLMFileExporter
 {
     using System;
