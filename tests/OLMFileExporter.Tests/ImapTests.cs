@@ -160,15 +160,10 @@ namespace OLMFileExporter.Tests
 
         private List<string> Upload(string newFolder)
         {
-            Ui.Run(() =>
+            Ui.Export(convert =>
             {
-                MainForm main = Ui.Open(OlmFiles.Write(Path.Combine(Ui.TempFolder(), "sample.olm")));
-                Ui.Export(main, convert =>
-                {
-                    Ui.Answer<AuthenticateAccount>(auth => Login(auth, "test", newFolder));
-                    Ui.Find<RadioButton>(convert, "rdIMap").PerformClick();
-                });
-                main.Dispose();
+                Ui.Answer<AuthenticateAccount>(auth => Login(auth, "test", newFolder));
+                Ui.Find<RadioButton>(convert, "rdIMap").PerformClick();
             });
             return server.Mail();
         }

@@ -153,22 +153,33 @@ namespace OLMFileExporter.Tests
         }
 
         /// <summary>
-        /// Clicks Export on the main window, lets choose set the export options on ConvertForm, clicks "Convert Now",
-        /// waits until all is processed and closes ConvertForm; returns ConvertForm's closing status text.
+        /// Opens the sample OLM file, clicks Export, lets choose set ConvertForm's options, clicks "Convert Now", waits until all
+        /// is processed (and for the message box that the trial shows after extracting attachments), and closes ConvertForm;
+        /// returns its closing status text, and the message box's text after a '|'.
         /// </summary>
-        internal static string Export(MainForm main, Action<ConvertForm> choose)
+        internal static string Export(Action<ConvertForm> choose)
         {
             string status = null;
-            Answer<ConvertForm>(convert =>
+            Run(() =>
             {
-                choose(convert);
-                Click(convert, "btnConvertNow");
-                TextBox text = Find<TextBox>(convert, "txtFolder");
-                WaitFor(() => text.Text.StartsWith("All messages processed"));
-                status = text.Text;
-                convert.Close();
+                MainForm main = Open(OlmFiles.Write(Path.Combine(TempFolder(), "sample.olm")));
+                Answer<ConvertForm>(convert =>
+                {
+                    choose(convert);
+                    string shown = Find<RadioButton>(convert, "rdExtractAttachment").Checked ? null : string.Empty;
+                    if (shown == null)
+                    {
+                        AnswerMessage(text => shown = text);
+                    }
+                    Click(convert, "btnConvertNow");
+                    TextBox folder = Find<TextBox>(convert, "txtFolder");
+                    WaitFor(() => folder.Text.StartsWith("All messages processed") && shown != null);
+                    status = folder.Text + "|" + shown;
+                    convert.Close();
+                });
+                ClickTool(main, "btnSave");
+                main.Dispose();
             });
-            ClickTool(main, "btnSave");
             return status;
         }
 
