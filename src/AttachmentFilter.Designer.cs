@@ -129,7 +129,7 @@ namespace OLMFileExporter
             this.MinimizeBox = false;
             this.Name = "AttachmentFilter";
             this.ShowIcon = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Attachment Filter";
             this.ResumeLayout(false);
             this.PerformLayout();

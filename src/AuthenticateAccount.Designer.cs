@@ -196,7 +196,7 @@ namespace OLMFileExporter
             this.MinimizeBox = false;
             this.Name = "AuthenticateAccount";
             this.ShowIcon = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Upload to Cloud (Imap)";
             this.ResumeLayout(false);
             this.PerformLayout();
