@@ -301,12 +301,7 @@ namespace Aspose.Email.Storage.Olm
             contact.PhysicalAddresses.HomeAddress = ReadAddress(item, "Home");
             contact.PersonalInfo.BusinessHomePage = Text(item, "OPFContactCopyBusinessHomePage");
 
-            MapiMessage message = new MapiMessage();
-            message.MessageClass = "IPM.Contact";
-            message.Subject = contact.Subject;
-            message.Body = contact.Body;
-            message.Item = contact;
-            return message;
+            return Carry(contact, default(DateTime));
         }
 
         /// <summary>The address of this kind ("Business" or "Home"), with its parts also joined in one line.</summary>
@@ -343,15 +338,8 @@ namespace Aspose.Email.Storage.Olm
             calendar.Body = Text(item, "OPFCalendarEventCopyDescriptionPlain");
             calendar.BodyHtml = Text(item, "OPFCalendarEventCopyDescription");
 
-            MapiMessage message = new MapiMessage();
-            message.MessageClass = "IPM.Appointment";
-            message.Subject = calendar.Subject;
+            MapiMessage message = Carry(calendar, calendar.StartDate);
             message.SenderName = Text(item, "OPFCalendarEventCopyOrganizer");
-            message.Body = calendar.Body;
-            message.BodyHtml = calendar.BodyHtml;
-            message.DeliveryTime = calendar.StartDate;
-            message.ClientSubmitTime = calendar.StartDate;
-            message.Item = calendar;
             return message;
         }
 
@@ -363,14 +351,7 @@ namespace Aspose.Email.Storage.Olm
             task.StartDate = Date(item, "OPFTaskCopyStartDateTime");
             task.DueDate = Date(item, "OPFTaskCopyDueDateTime");
 
-            MapiMessage message = new MapiMessage();
-            message.MessageClass = "IPM.Task";
-            message.Subject = task.Subject;
-            message.Body = task.Body;
-            message.DeliveryTime = task.StartDate;
-            message.ClientSubmitTime = task.StartDate;
-            message.Item = task;
-            return message;
+            return Carry(task, task.StartDate);
         }
 
         private static MapiMessage ReadNote(XElement item)
@@ -380,13 +361,20 @@ namespace Aspose.Email.Storage.Olm
             note.Body = Text(item, "OPFNoteCopyText");
             note.CreationDate = Date(item, "OPFNoteCopyCreationDate");
 
+            return Carry(note, note.CreationDate);
+        }
+
+        /// <summary>The message that carries a contact, appointment, task or note, dated by its time.</summary>
+        private static MapiMessage Carry(MapiMessageItemBase item, DateTime time)
+        {
             MapiMessage message = new MapiMessage();
-            message.MessageClass = "IPM.StickyNote";
-            message.Subject = note.Subject;
-            message.Body = note.Body;
-            message.DeliveryTime = note.CreationDate;
-            message.ClientSubmitTime = note.CreationDate;
-            message.Item = note;
+            message.MessageClass = item.MessageClass;
+            message.Subject = item.Subject;
+            message.Body = item.Body;
+            message.BodyHtml = item.BodyHtml;
+            message.DeliveryTime = time;
+            message.ClientSubmitTime = time;
+            message.Item = item;
             return message;
         }
 
