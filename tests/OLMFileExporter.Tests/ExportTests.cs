@@ -136,28 +136,22 @@ namespace OLMFileExporter.Tests
         {
             string dir = Ui.TempFolder();
             string shown = null;
-            Ui.Run(() =>
+            Ui.WithConvertForm(convert =>
             {
-                MainForm main = Ui.Open(OlmFiles.Write(Path.Combine(Ui.TempFolder(), "sample.olm")));
-                Ui.Answer<ConvertForm>(convert =>
+                if (job != null)
                 {
-                    if (job != null)
-                    {
-                        Ui.Find<RadioButton>(convert, job).PerformClick();
-                    }
-                    Program.AllOutputLocation = dir;
-                    Ui.Find<TextBox>(convert, "txtOutput").Text = job == null ? dir : string.Empty;
-                    TextBox status = Ui.Find<TextBox>(convert, "txtFolder");
-                    string before = status.Text;
-                    Ui.AnswerMessage(box => shown = box);
-                    Ui.Click(convert, "btnConvertNow");
-                    DateTime until = DateTime.Now.AddSeconds(1);
-                    Ui.WaitFor(() => DateTime.Now > until);
-                    Assert.Equal(before, status.Text);
-                    convert.Close();
-                });
-                Ui.ClickTool(main, "btnSave");
-                main.Dispose();
+                    Ui.Find<RadioButton>(convert, job).PerformClick();
+                }
+                Program.AllOutputLocation = dir;
+                Ui.Find<TextBox>(convert, "txtOutput").Text = job == null ? dir : string.Empty;
+                TextBox status = Ui.Find<TextBox>(convert, "txtFolder");
+                string before = status.Text;
+                Ui.AnswerMessage(box => shown = box);
+                Ui.Click(convert, "btnConvertNow");
+                DateTime until = DateTime.Now.AddSeconds(1);
+                Ui.WaitFor(() => DateTime.Now > until);
+                Assert.Equal(before, status.Text);
+                convert.Close();
             });
             Assert.Equal(message, shown);
             Assert.Empty(Directory.GetFileSystemEntries(dir));

@@ -129,29 +129,23 @@ namespace OLMFileExporter.Tests
             string message = null;
             bool stillOpen = false;
             Program.client = null;
-            Ui.Run(() =>
+            Ui.WithConvertForm(convert =>
             {
-                MainForm main = Ui.Open(OlmFiles.Write(Path.Combine(Ui.TempFolder(), "sample.olm")));
-                Ui.Answer<ConvertForm>(convert =>
+                Ui.Answer<AuthenticateAccount>(auth =>
                 {
-                    Ui.Answer<AuthenticateAccount>(auth =>
+                    Ui.AnswerMessage(text =>
                     {
-                        Ui.AnswerMessage(text =>
+                        message = text;
+                        Ui.Answer<AuthenticateAccount>(again =>
                         {
-                            message = text;
-                            Ui.Answer<AuthenticateAccount>(again =>
-                            {
-                                stillOpen = again == auth;
-                                Ui.Click(again, "btnCancel");
-                            });
+                            stillOpen = again == auth;
+                            Ui.Click(again, "btnCancel");
                         });
-                        Login(auth, "wrong", null);
                     });
-                    Ui.Find<RadioButton>(convert, "rdIMap").PerformClick();
-                    convert.Close();
+                    Login(auth, "wrong", null);
                 });
-                Ui.ClickTool(main, "btnSave");
-                main.Dispose();
+                Ui.Find<RadioButton>(convert, "rdIMap").PerformClick();
+                convert.Close();
             });
             Assert.StartsWith("Login failed: ", message);
             Assert.True(stillOpen);

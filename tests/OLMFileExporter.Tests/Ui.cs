@@ -152,33 +152,39 @@ namespace OLMFileExporter.Tests
             return main;
         }
 
+        /// <summary>Opens the sample OLM file, clicks Export, and hands ConvertForm to act, which closes it.</summary>
+        internal static void WithConvertForm(Action<ConvertForm> act)
+        {
+            Run(() =>
+            {
+                MainForm main = Open(OlmFiles.Write(Path.Combine(TempFolder(), "sample.olm")));
+                Answer(act);
+                ClickTool(main, "btnSave");
+                main.Dispose();
+            });
+        }
+
         /// <summary>
-        /// Opens the sample OLM file, clicks Export, lets choose set ConvertForm's options, clicks "Convert Now", waits until all
+        /// On the sample OLM file's ConvertForm, lets choose set the export options, clicks "Convert Now", waits until all
         /// is processed (and for the message box that the trial shows after extracting attachments), and closes ConvertForm;
         /// returns its closing status text, and the message box's text after a '|'.
         /// </summary>
         internal static string Export(Action<ConvertForm> choose)
         {
             string status = null;
-            Run(() =>
+            WithConvertForm(convert =>
             {
-                MainForm main = Open(OlmFiles.Write(Path.Combine(TempFolder(), "sample.olm")));
-                Answer<ConvertForm>(convert =>
+                choose(convert);
+                string shown = Find<RadioButton>(convert, "rdExtractAttachment").Checked ? null : string.Empty;
+                if (shown == null)
                 {
-                    choose(convert);
-                    string shown = Find<RadioButton>(convert, "rdExtractAttachment").Checked ? null : string.Empty;
-                    if (shown == null)
-                    {
-                        AnswerMessage(text => shown = text);
-                    }
-                    Click(convert, "btnConvertNow");
-                    TextBox folder = Find<TextBox>(convert, "txtFolder");
-                    WaitFor(() => folder.Text.StartsWith("All messages processed") && shown != null);
-                    status = folder.Text + "|" + shown;
-                    convert.Close();
-                });
-                ClickTool(main, "btnSave");
-                main.Dispose();
+                    AnswerMessage(text => shown = text);
+                }
+                Click(convert, "btnConvertNow");
+                TextBox folder = Find<TextBox>(convert, "txtFolder");
+                WaitFor(() => folder.Text.StartsWith("All messages processed") && shown != null);
+                status = folder.Text + "|" + shown;
+                convert.Close();
             });
             return status;
         }
