@@ -1,8 +1,8 @@
+using System;
+using System.Windows.Forms;
+
 namespace OLMFileExporter
 {
-    using System;
-    using System.Windows.Forms;
-
     /// <summary>Asks for a feature key and hands it to the licensing service.</summary>
     public partial class ActivateFeature : Form
     {

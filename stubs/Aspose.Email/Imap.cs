@@ -8,12 +8,6 @@ namespace Aspose.Email.Clients.Imap
 {
     public class ImapFolderInfo
     {
-        internal ImapFolderInfo(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; private set; }
     }
 
     public class ImapClient
@@ -40,7 +34,8 @@ namespace Aspose.Email.Clients.Imap
         {
             try
             {
-                return new ImapFolderInfo(GetFolder(path).FullName);
+                GetFolder(path);
+                return new ImapFolderInfo();
             }
             catch (FolderNotFoundException)
             {

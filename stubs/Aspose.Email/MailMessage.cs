@@ -17,10 +17,6 @@ namespace Aspose.Email
 
     public class MailAddress
     {
-        public MailAddress(string address) : this(address, string.Empty)
-        {
-        }
-
         public MailAddress(string address, string displayName)
         {
             Address = address ?? string.Empty;

@@ -45,13 +45,10 @@ namespace Aspose.Email.Mapi
 
     public class MapiProperty
     {
-        public MapiProperty(long tag, byte[] data)
+        public MapiProperty(byte[] data)
         {
-            Tag = tag;
             Data = data;
         }
-
-        public long Tag { get; private set; }
 
         public byte[] Data { get; private set; }
     }
@@ -78,7 +75,7 @@ namespace Aspose.Email.Mapi
             {
                 if (tag == MapiPropertyTag.PR_SUBJECT_W && _message.Subject != null)
                 {
-                    return new MapiProperty(tag, Encoding.Unicode.GetBytes(_message.Subject));
+                    return new MapiProperty(Encoding.Unicode.GetBytes(_message.Subject));
                 }
                 return null;
             }

@@ -54,15 +54,7 @@ namespace Aspose.Email.Storage.Olm
         public OlmStorage(string path)
         {
             _stream = File.OpenRead(path);
-            try
-            {
-                _zip = new ZipArchive(_stream, ZipArchiveMode.Read);
-            }
-            catch
-            {
-                _stream.Dispose();
-                throw;
-            }
+            _zip = new ZipArchive(_stream, ZipArchiveMode.Read);
             foreach (ZipArchiveEntry entry in _zip.Entries)
             {
                 AddEntry(entry);

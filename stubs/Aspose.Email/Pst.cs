@@ -27,7 +27,6 @@ namespace Aspose.Email.Storage.Pst
     {
         private readonly string _path;
         private readonly Dictionary<StandardIpmFolder, FolderInfo> _predefined = new Dictionary<StandardIpmFolder, FolderInfo>();
-        private bool _written;
 
         private PersonalStorage(string path)
         {
@@ -69,11 +68,6 @@ namespace Aspose.Email.Storage.Pst
 
         public void Dispose()
         {
-            if (_written)
-            {
-                return;
-            }
-            _written = true;
             using (StreamWriter writer = new StreamWriter(_path, false, new UTF8Encoding(false)))
             {
                 writer.WriteLine("This is not an Outlook data file: it is a listing written by the Aspose.Email stand-in of OLM File Exporter.");

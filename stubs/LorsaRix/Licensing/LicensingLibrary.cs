@@ -1,11 +1,11 @@
 // Stand-in for the maker's LorsaRix licensing and GUI library (it cannot be had).
 // It keeps a real trial period but never makes or accepts a licence key.
+using System;
+using System.Globalization;
+using System.IO;
+
 namespace LorsaRix.Licensing
 {
-    using System;
-    using System.Globalization;
-    using System.IO;
-
     /// <summary>
     /// Trial-only licensing: the first <see cref="CheckLicense"/> on a machine records the day
     /// in %AppData%/LorsaRix/&lt;productCode&gt;.trial (an ISO date, yyyy-MM-dd); the trial runs
@@ -20,14 +20,8 @@ namespace LorsaRix.Licensing
 
         public LicensingLibrary(string productCode, string productName, string webSite, string unused1, string unused2)
         {
-            if (string.IsNullOrEmpty(productCode))
-            {
-                throw new ArgumentException("A product code is needed.", "productCode");
-            }
-
             _productCode = productCode;
-            _productName = productName ?? string.Empty;
-            TrialDays = 30;
+            _productName = productName;
         }
 
         /// <summary>Length of the trial in days.</summary>
@@ -85,15 +79,9 @@ namespace LorsaRix.Licensing
         {
             get
             {
-                string name = _productCode;
-                foreach (char c in Path.GetInvalidFileNameChars())
-                {
-                    name = name.Replace(c, '_');
-                }
-
                 string folder = Path.Combine(
                     Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LorsaRix");
-                return Path.Combine(folder, name + ".trial");
+                return Path.Combine(folder, _productCode + ".trial");
             }
         }
 

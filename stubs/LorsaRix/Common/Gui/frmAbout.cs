@@ -1,19 +1,13 @@
 // Stand-in for the maker's LorsaRix licensing and GUI library (it cannot be had).
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace LorsaRix.Common.Gui
 {
-    using System;
-    using System.Drawing;
-    using System.Windows.Forms;
-
     /// <summary>Shows the product's name, version, maker, addresses and licence state.</summary>
     public class frmAbout : Form
     {
-        private readonly Label lblProductName;
-        private readonly Label lblCaption;
-        private readonly Label lblCompany;
-        private readonly Label lblWebSite;
-        private readonly Label lblInfoMail;
-        private readonly Label lblSalesMail;
         private readonly Label lblAdditionalInfo;
         private readonly Button btnOK;
 
@@ -21,12 +15,12 @@ namespace LorsaRix.Common.Gui
             string infoMail, string salesMail, string additionalInfo)
         {
             int top = 12;
-            lblProductName = AddLabel("lblProductName", productName, ref top);
-            lblCaption = AddLabel("lblCaption", formCaption, ref top);
-            lblCompany = AddLabel("lblCompany", companyName, ref top);
-            lblWebSite = AddLabel("lblWebSite", webSite, ref top);
-            lblInfoMail = AddLabel("lblInfoMail", infoMail, ref top);
-            lblSalesMail = AddLabel("lblSalesMail", salesMail, ref top);
+            Label lblProductName = AddLabel("lblProductName", productName, ref top);
+            Label lblCaption = AddLabel("lblCaption", formCaption, ref top);
+            Label lblCompany = AddLabel("lblCompany", companyName, ref top);
+            Label lblWebSite = AddLabel("lblWebSite", webSite, ref top);
+            Label lblInfoMail = AddLabel("lblInfoMail", infoMail, ref top);
+            Label lblSalesMail = AddLabel("lblSalesMail", salesMail, ref top);
 
             lblAdditionalInfo = new Label();
             lblAdditionalInfo.Name = "lblAdditionalInfo";

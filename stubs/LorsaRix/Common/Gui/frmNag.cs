@@ -1,11 +1,11 @@
 // Stand-in for the maker's LorsaRix licensing and GUI library (it cannot be had).
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using LorsaRix.Licensing;
+
 namespace LorsaRix.Common.Gui
 {
-    using System;
-    using System.Drawing;
-    using System.Windows.Forms;
-    using LorsaRix.Licensing;
-
     /// <summary>Tells the user this is a trial copy and how many days are left.</summary>
     public class frmNag : Form
     {
@@ -16,11 +16,6 @@ namespace LorsaRix.Common.Gui
 
         public frmNag(LicensingLibrary holder, string url)
         {
-            if (holder == null)
-            {
-                throw new ArgumentNullException("holder");
-            }
-
             _holder = holder;
 
             string message = holder.AdditionalInfo;

@@ -1,11 +1,11 @@
 // Stand-in for the maker's LorsaRix licensing and GUI library (it cannot be had).
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using LorsaRix.Licensing;
+
 namespace LorsaRix.Common.Gui
 {
-    using System;
-    using System.Drawing;
-    using System.Windows.Forms;
-    using LorsaRix.Licensing;
-
     /// <summary>Asks for a licence key and hands it to the licensing service, which refuses it.</summary>
     public class frmRegistration : Form
     {
@@ -17,11 +17,6 @@ namespace LorsaRix.Common.Gui
 
         public frmRegistration(LicensingLibrary holder)
         {
-            if (holder == null)
-            {
-                throw new ArgumentNullException("holder");
-            }
-
             _holder = holder;
 
             lblKey = new Label();
