@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using LorsaRix.Common.Gui;
-using LorsaRix.Licensing;
 using Xunit;
 
 namespace OLMFileExporter.Tests
@@ -41,25 +40,35 @@ namespace OLMFileExporter.Tests
             Assert.True(Program.isDemo);
         }
 
-        [Fact]
-        public void TrialEndsAfterItsDays()
+        [Theory]
+        [InlineData(-15)]
+        [InlineData(400)]
+        public void StartEndsTheProgramOnceTheTrialHasEnded(int firstDay)
         {
-            string code = "OlmToPstConverter-V" + typeof(MainForm).Assembly.GetName().Version.Major;
-            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LorsaRix", code + ".trial");
-            LicensingLibrary holder = new LicensingLibrary(code, "lorsaRix OlmToPstConverter", "http://vendor.example/", string.Empty, string.Empty);
-            holder.TrialDays = 15;
+            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LorsaRix",
+                "OlmToPstConverter-V" + typeof(MainForm).Assembly.GetName().Version.Major + ".trial");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, DateTime.Today.AddDays(firstDay).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+            string reminder = null;
             try
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(file));
-                File.WriteAllText(file, DateTime.Today.AddDays(-14).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
-                Assert.True(holder.CheckLicense());
-                File.WriteAllText(file, DateTime.Today.AddDays(-15).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
-                Assert.False(holder.CheckLicense());
+                Ui.Run(() =>
+                {
+                    Program.show = false;
+                    Ui.Answer<frmNag>(nag =>
+                    {
+                        reminder = Ui.Find<Label>(nag, "lblMessage").Text;
+                        Ui.Click(nag, "btnContinue");
+                    });
+                    typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                    Program.objMainForm.Dispose();
+                });
             }
             finally
             {
                 File.Delete(file);
             }
+            Assert.Contains("The trial period has ended", reminder);
         }
 
         [Fact]

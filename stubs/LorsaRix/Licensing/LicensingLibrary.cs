@@ -102,8 +102,16 @@ namespace LorsaRix.Licensing
             {
                 firstDay = DateTime.Today;
                 string path = TrialFilePath;
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                File.WriteAllText(path, firstDay.Value.ToString(DateFormat, CultureInfo.InvariantCulture));
+                try
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(path));
+                    File.WriteAllText(path, firstDay.Value.ToString(DateFormat, CultureInfo.InvariantCulture));
+                }
+                catch
+                {
+                    // The first day cannot be recorded: no trial can start.
+                    return false;
+                }
             }
 
             return DaysPassed(firstDay.Value) < TrialDays;
@@ -120,8 +128,8 @@ namespace LorsaRix.Licensing
 
         private static int DaysPassed(DateTime firstDay)
         {
-            // A recorded day in the future (clock set back) counts as today.
-            return Math.Max((DateTime.Today - firstDay.Date).Days, 0);
+            // A recorded day in the future (the clock or the record was changed) ends the trial.
+            return firstDay.Date > DateTime.Today ? int.MaxValue : (DateTime.Today - firstDay.Date).Days;
         }
 
         /// <summary>
