@@ -15,12 +15,12 @@ namespace LorsaRix.Common.Gui
             string infoMail, string salesMail, string additionalInfo)
         {
             int top = 12;
-            Label lblProductName = AddLabel("lblProductName", productName, ref top);
-            Label lblCaption = AddLabel("lblCaption", formCaption, ref top);
-            Label lblCompany = AddLabel("lblCompany", companyName, ref top);
-            Label lblWebSite = AddLabel("lblWebSite", webSite, ref top);
-            Label lblInfoMail = AddLabel("lblInfoMail", infoMail, ref top);
-            Label lblSalesMail = AddLabel("lblSalesMail", salesMail, ref top);
+            AddLabel("lblProductName", productName, ref top);
+            AddLabel("lblCaption", formCaption, ref top);
+            AddLabel("lblCompany", companyName, ref top);
+            AddLabel("lblWebSite", webSite, ref top);
+            AddLabel("lblInfoMail", infoMail, ref top);
+            AddLabel("lblSalesMail", salesMail, ref top);
 
             lblAdditionalInfo = new Label();
             lblAdditionalInfo.Name = "lblAdditionalInfo";
@@ -50,7 +50,7 @@ namespace LorsaRix.Common.Gui
             CancelButton = btnOK;
         }
 
-        private Label AddLabel(string name, string text, ref int top)
+        private void AddLabel(string name, string text, ref int top)
         {
             var label = new Label();
             label.Name = name;
@@ -59,7 +59,6 @@ namespace LorsaRix.Common.Gui
             label.Text = text ?? string.Empty;
             Controls.Add(label);
             top += 24;
-            return label;
         }
     }
 }
