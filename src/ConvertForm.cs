@@ -443,7 +443,7 @@ namespace OLMFileExporter
                                                         {
                                                             if ((Program.FileExtension.ToUpper() == "ALL") || (Program.FileExtension.ToUpper() == hpopa.Extension.ToUpper()))
                                                             {
-                                                                String savepth = HoldLocation + "\\" + hpopa.FileName;
+                                                                String savepth = HoldLocation + "\\" + System.IO.Path.GetFileName(hpopa.FileName);
 
                                                                 if (File.Exists(savepth))
                                                                 {
@@ -568,7 +568,7 @@ namespace OLMFileExporter
                                                     }
                                                     else if (Program.OutputType == "emlx")
                                                     {
-                                                        hmx.Save(SaveLocForPST, SaveOptions.DefaultEml);
+                                                        hmx.Save(SaveLocForPST, SaveOptions.DefaultEmlx);
                                                     }
                                                     else if (Program.OutputType == "msg")
                                                     {
@@ -1018,13 +1018,20 @@ namespace OLMFileExporter
                                                                 tf.AddMapiMessageItem(nl);
                                                             }
                                                         }
-                                                        catch { }
+                                                        catch (Exception ex)
+                                                        {
+                                                            try
+                                                            {
+                                                                File.AppendAllText(Program.LogPATH, "[[[" + olmFolder + "]]]" + ex.ToString() + "[[[" + path + "]]]");
+                                                            }
+                                                            catch { }
+                                                        }
                                                         ShowMessage(incrTOTAL, "Calendar", 0);
                                                     }
                                                     catch
                                                     {
-                                                        f.AddMapiMessageItem(hmx);
-                                                        ShowMessage(incrTOTAL, f.DisplayName, 0);
+                                                        tf.AddMapiMessageItem(hmx);
+                                                        ShowMessage(incrTOTAL, tf.DisplayName, 0);
                                                     }
                                                     #endregion
                                                 }
@@ -1088,6 +1095,7 @@ namespace OLMFileExporter
                                                     {
                                                         Aspose.Email.MailMessage mmf = hmx.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
 
+                                                        prevHead = String.Empty;
                                                         try
                                                         {
                                                             try
@@ -1152,7 +1160,14 @@ namespace OLMFileExporter
                                                         }
                                                         if (isAddMessage) f.AddMapiMessageItem(hOlmMessage);
                                                     }
-                                                    catch { }
+                                                    catch (Exception ex)
+                                                    {
+                                                        try
+                                                        {
+                                                            File.AppendAllText(Program.LogPATH, "[[[" + olmFolder + "]]]" + ex.ToString() + "[[[" + path + "]]]");
+                                                        }
+                                                        catch { }
+                                                    }
                                                     ShowMessage(incrTOTAL, f.DisplayName, 0);
                                                     #endregion
                                                 }
@@ -1175,7 +1190,7 @@ namespace OLMFileExporter
                             {
                                 try
                                 {
-                                    File.AppendAllText(incrTOTAL.ToString()+Program.LogPATH, "[[[" + olmFolder + "]]]" + ex.ToString() + "[[[" + path + "]]]");
+                                    File.AppendAllText(Program.LogPATH, "[[[" + olmFolder + "]]]" + ex.ToString() + "[[[" + path + "]]]");
                                 }
                                 catch { }
                             }
@@ -1373,14 +1388,15 @@ namespace OLMFileExporter
             {
                 try
                 {
-                    thALL.Suspend();
+                    thALL.Abort();
                 }
                 catch { }
                 try
                 {
-                    thALL.Abort();
+                    thALL.Join();
                 }
                 catch { }
+                if ((Program.OutputType == "pst") && (ToPST != null)) ToPST.Dispose();
 
                 if (Gstorage != null) Gstorage.Dispose();
             }

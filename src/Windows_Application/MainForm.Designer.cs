@@ -281,10 +281,13 @@ namespace OLMFileExporter
                     storage = new OlmStorage(dst);
                 }
                 catch (Exception ex) 
-                { }
+                {
+                    MessageBox.Show(ex.Message);
+                }
 
                 if (storage == null)
                 {
+                    LoadPic(0);
                     return;
                 }
                 foreach (OlmFolder folder in storage.FolderHierarchy)
@@ -515,6 +518,7 @@ namespace OLMFileExporter
                     folderToSearch = arr[1].ToString();
                     tempSearchFolder = arr[1].ToString();
                     firstFolder = finalFolder.Name;
+                    this.finalFolder = null;
                     getOlmFolder(finalFolder);
                 }
                 else
@@ -1181,12 +1185,8 @@ namespace OLMFileExporter
                             try
                             {
                                 MapiProperty prop = null;
-                                prop = msge.Properties[MapiPropertyTag.PR_SUBJECT];
-                                if (prop == null)
-                                {
-                                    prop = msge.Properties[MapiPropertyTag.PR_SUBJECT_W];
-                                }
-                                obj.Size = FileSizeFormatter.FormatSize(prop.Data.Length);
+                                prop = msge.Properties[MapiPropertyTag.PR_MESSAGE_SIZE];
+                                obj.Size = FileSizeFormatter.FormatSize(BitConverter.ToInt32(prop.Data, 0));
                             }
                             catch { }
                             BindGridInboxJournal(obj);
@@ -1216,7 +1216,7 @@ namespace OLMFileExporter
             }
             try
             {
-                foreach (MapiMessage msge in Gstorage.EnumerateMessages(fld))
+                foreach (MapiMessage msge in storage.EnumerateMessages(fld))
                 {
                     try
                     {
@@ -1325,7 +1325,7 @@ namespace OLMFileExporter
             try
             {
                 DataGridViewRow row = this.dataGridView1.Rows[RowIndex];
-                if (dataGridView1.Columns.Count == 8)
+                if (dataGridView1.Columns.Count <= 8)
                 {
                     string strBody = string.Empty;
                     #region MAPI
@@ -1336,7 +1336,7 @@ namespace OLMFileExporter
                     catch { }
                     webBrowser1.Navigate("about:blank");
                     webBrowser1.Document.OpenNew(false);
-                    webBrowser1.Document.Write(strBody);
+                    webBrowser1.Document.Write(new Ganss.Xss.HtmlSanitizer().SanitizeDocument(strBody));
                     webBrowser1.Refresh();
 
                     string s1 = string.Empty;
@@ -1364,7 +1364,14 @@ namespace OLMFileExporter
                     {
                         s3 = "Start Date:- " + dataGridView1.Rows[RowIndex].Cells["StartDate"].Value.ToString();
                     }
-                    catch { }
+                    catch
+                    {
+                        try
+                        {
+                            s3 = "Creation Date:- " + dataGridView1.Rows[RowIndex].Cells["CreationDate"].Value.ToString();
+                        }
+                        catch { }
+                    }
 
                     try
                     {
@@ -1661,7 +1668,7 @@ namespace OLMFileExporter
                 MPreview = strBody;
                 webBrowser1.Navigate("about:blank");
                 webBrowser1.Document.OpenNew(false);
-                webBrowser1.Document.Write(strBody);
+                webBrowser1.Document.Write(new Ganss.Xss.HtmlSanitizer().SanitizeDocument(strBody));
                 webBrowser1.Refresh();
 
                 try

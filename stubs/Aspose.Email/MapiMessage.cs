@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Text;
 
 namespace Aspose.Email.Mapi
 {
@@ -55,11 +54,10 @@ namespace Aspose.Email.Mapi
 
     public static class MapiPropertyTag
     {
-        public const long PR_SUBJECT = 0x0037001E;
-        public const long PR_SUBJECT_W = 0x0037001F;
+        public const long PR_MESSAGE_SIZE = 0x0E080003;
     }
 
-    /// <summary>The properties of a message, read from its fields: only the subject is kept, as Unicode.</summary>
+    /// <summary>The properties of a message, read from its fields: only its size is kept, the length of its MIME form as a 32-bit integer.</summary>
     public class MapiPropertyCollection
     {
         private readonly MapiMessage _message;
@@ -73,9 +71,9 @@ namespace Aspose.Email.Mapi
         {
             get
             {
-                if (tag == MapiPropertyTag.PR_SUBJECT_W && _message.Subject != null)
+                if (tag == MapiPropertyTag.PR_MESSAGE_SIZE)
                 {
-                    return new MapiProperty(Encoding.Unicode.GetBytes(_message.Subject));
+                    return new MapiProperty(BitConverter.GetBytes(_message.MimeBytes().Length));
                 }
                 return null;
             }

@@ -114,11 +114,12 @@ namespace Aspose.Email.Storage.Pst
             _containerClass = containerClass;
         }
 
-        /// <summary>Keeps the item's listing line, taken as the item is now.</summary>
+        /// <summary>Keeps the item's listing line, taken as the item is now: a message's line ends with its sender's address.</summary>
         public void AddMapiMessageItem(MapiMessageItemBase item)
         {
             string title = item.Subject;
             DateTime? time = null;
+            string sender = null;
             if (item is MapiContact)
             {
                 title = ((MapiContact)item).NameInfo.DisplayName;
@@ -126,6 +127,7 @@ namespace Aspose.Email.Storage.Pst
             else if (item is MapiMessage)
             {
                 time = ((MapiMessage)item).DeliveryTime;
+                sender = ((MapiMessage)item).SenderEmailAddress ?? string.Empty;
             }
             else if (item is MapiCalendar)
             {
@@ -143,6 +145,10 @@ namespace Aspose.Email.Storage.Pst
             if (time.HasValue)
             {
                 line += " | " + time.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            }
+            if (sender != null)
+            {
+                line += " | " + sender;
             }
             _items.Add(line);
         }

@@ -23,12 +23,12 @@ namespace OLMFileExporter.Tests
             Assert.Equal(new[]
             {
                 "Inbox [IPF.Note]",
-                "  IPM.Note | Quarterly report | 2024-03-05 10:15:00",
-                "  IPM.Note | Lunch on Friday | 2024-06-20 08:00:00",
+                "  IPM.Note | Quarterly report | 2024-03-05 10:15:00 | alice@example.com",
+                "  IPM.Note | Lunch on Friday | 2024-06-20 08:00:00 | bob@example.com",
                 "Inbox\\Projects [IPF.Note]",
-                "  IPM.Note | Project kickoff | 2024-04-10 14:30:00",
+                "  IPM.Note | Project kickoff | 2024-04-10 14:30:00 | carol@example.com",
                 "Sent Items [IPF.Note]",
-                "  IPM.Note | Re: Quarterly report | 2024-03-06 09:00:00",
+                "  IPM.Note | Re: Quarterly report | 2024-03-06 09:00:00 | ",
                 "Contacts [IPF.Contact]",
                 "  IPM.Contact | Jane Doe",
                 "  IPM.Contact | John Roe",
@@ -81,9 +81,10 @@ namespace OLMFileExporter.Tests
         }
 
         [Theory]
-        [InlineData("rdSingleFolder", "")]
-        [InlineData("rdFolderWise", "Inbox")]
-        public void AttachmentsOfTheChosenTypeLandInTheChosenFolder(string place, string folder)
+        [InlineData("rdSingleFolder", "", OlmFiles.PdfName)]
+        [InlineData("rdFolderWise", "Inbox", OlmFiles.PdfName)]
+        [InlineData("rdFolderWise", "Inbox", "../" + OlmFiles.PdfName)]
+        public void AttachmentsOfTheChosenTypeLandInTheChosenFolder(string place, string folder, string stored)
         {
             string dir = Ui.TempFolder();
             string status = Export(dir, "rdExtractAttachment", convert => Ui.Answer<AttachmentFilter>(filter =>
@@ -91,7 +92,7 @@ namespace OLMFileExporter.Tests
                 Ui.Find<ComboBox>(filter, "cmbExtension").SelectedItem = ".pdf";
                 Ui.Find<RadioButton>(filter, place).PerformClick();
                 Ui.Click(filter, "btnOK");
-            }));
+            }), OlmFiles.Write(Path.Combine(Ui.TempFolder(), "sample.olm"), stored));
             string pdf = Path.Combine(dir, folder, OlmFiles.PdfName);
             Assert.Equal(new[] { pdf }, Directory.GetFiles(dir, "*", SearchOption.AllDirectories));
             Assert.Equal(Pdf, File.ReadAllText(pdf));
@@ -157,8 +158,28 @@ namespace OLMFileExporter.Tests
             Assert.Empty(Directory.GetFileSystemEntries(dir));
         }
 
-        /// <summary>Exports the sample OLM file with the job's radio button (rdSingle: one MBOX file) into dir, set as the output dialog would.</summary>
-        private static string Export(string dir, string job, Action<ConvertForm> more)
+        [Fact]
+        public void ClosingTheWindowDuringAnExportEndsItAndClosesTheOutput()
+        {
+            string dir = Ui.TempFolder();
+            string pst = Path.Combine(dir, "out.pst");
+            Ui.WithConvertForm(convert =>
+            {
+                Ui.Find<RadioButton>(convert, "rdPST").PerformClick();
+                Program.ToPST = pst;
+                Ui.Find<TextBox>(convert, "txtOutput").Text = pst;
+                Ui.Click(convert, "btnConvertNow");
+                TextBox status = Ui.Find<TextBox>(convert, "txtFolder");
+                Ui.WaitFor(() => status.Text.EndsWith("(Inbox)"));
+                convert.Close();
+            }, OlmFiles.Write(Path.Combine(Ui.TempFolder(), "many.olm"), OlmFiles.PdfName, 2000));
+            List<string> listing = File.ReadLines(pst).ToList();
+            Assert.Equal("Inbox [IPF.Note]", listing[1]);
+            Assert.InRange(listing.Count, 2, 2000);
+        }
+
+        /// <summary>Exports the OLM file (else the sample) with the job's radio button (rdSingle: one MBOX file) into dir, set as the output dialog would.</summary>
+        private static string Export(string dir, string job, Action<ConvertForm> more, string olm = null)
         {
             return Ui.Export(convert =>
             {
@@ -175,7 +196,7 @@ namespace OLMFileExporter.Tests
                     output = Program.MBoxSingleFile = Path.Combine(dir, "all.mbox");
                 }
                 Ui.Find<TextBox>(convert, "txtOutput").Text = output;
-            });
+            }, olm);
         }
 
         /// <summary>The subjects in an output file (PST listing, EML, EMLX, MSG or MBOX), or in the files directly in a folder.</summary>
@@ -206,8 +227,22 @@ namespace OLMFileExporter.Tests
                     }
                     return subjects;
                 default:
-                    return new List<string> { MimeMessage.Load(path).Subject };
+                    return new List<string> { Load(path).Subject };
             }
+        }
+
+        /// <summary>An EML file, or an EMLX file: the EML's byte count on the first line, the EML, then a property list.</summary>
+        private static MimeMessage Load(string path)
+        {
+            if (!path.EndsWith(".emlx"))
+            {
+                return MimeMessage.Load(path);
+            }
+            byte[] data = File.ReadAllBytes(path);
+            int start = Array.IndexOf(data, (byte)'\n') + 1;
+            int length = int.Parse(Encoding.ASCII.GetString(data, 0, start - 1));
+            Assert.StartsWith("<?xml", Encoding.UTF8.GetString(data, start + length, data.Length - start - length));
+            return MimeMessage.Load(new MemoryStream(data, start, length));
         }
 
         /// <summary>The attachments of an EML, EMLX or MSG file, as "name=content".</summary>
@@ -220,7 +255,7 @@ namespace OLMFileExporter.Tests
                     return msg.Attachments.Cast<Storage.Attachment>().Select(a => a.FileName + "=" + Encoding.UTF8.GetString(a.Data)).ToList();
                 }
             }
-            return MimeMessage.Load(path).Attachments.OfType<MimePart>().Select(a =>
+            return Load(path).Attachments.OfType<MimePart>().Select(a =>
             {
                 using (MemoryStream data = new MemoryStream())
                 {

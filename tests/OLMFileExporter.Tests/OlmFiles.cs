@@ -21,9 +21,10 @@ namespace OLMFileExporter.Tests
 
         /// <summary>
         /// Writes, in this order: Inbox (2 mails, the first with CC, BCC and two attachments), Inbox\Projects (1 mail),
-        /// Sent Items (1 mail, sent time only), Empty (no items), Contacts (2), Calendar (2 appointments), Tasks (1), Notes (1).
+        /// Sent Items (1 mail, sent time only, no sender), Empty (no items), Contacts (2), Calendar (2 appointments), Tasks (1), Notes (1).
+        /// The PDF attachment's stored name may differ from PdfName; moreMails more mails follow in Inbox.
         /// </summary>
-        internal static string Write(string path)
+        internal static string Write(string path, string pdfStoredName = PdfName, int moreMails = 0)
         {
             using (ZipArchive zip = new ZipArchive(File.Create(path), ZipArchiveMode.Create))
             {
@@ -32,10 +33,14 @@ namespace OLMFileExporter.Tests
                 Add(zip, Messages + "Inbox/message_00000.xml", Mail(ReportSubject, "Alice Smith", "Bob Jones", "2024-03-05T10:15:00", true,
                     "CCAddresses", Address("Carol White"),
                     "BCCAddresses", Address("Dave Brown"),
-                    "AttachmentList", new[] { Attachment(PdfName, "application/pdf"), Attachment(TextName, "text/plain") }));
+                    "AttachmentList", new[] { Attachment(PdfName, "application/pdf", pdfStoredName), Attachment(TextName, "text/plain", TextName) }));
                 Add(zip, Messages + "Inbox/message_00001.xml", Mail(LunchSubject, "Bob Jones", "Alice Smith", "2024-06-20T08:00:00", true));
                 Add(zip, Messages + "Inbox/Projects/message_00000.xml", Mail(ProjectSubject, "Carol White", "Erin Black", "2024-04-10T14:30:00", true));
-                Add(zip, Messages + "Sent Items/message_00000.xml", Mail(SentSubject, "Bob Jones", "Alice Smith", "2024-03-06T09:00:00", false));
+                Add(zip, Messages + "Sent Items/message_00000.xml", Mail(SentSubject, null, "Alice Smith", "2024-03-06T09:00:00", false));
+                for (int i = 1; i <= moreMails; i++)
+                {
+                    Add(zip, Messages + "Inbox/more_" + i + ".xml", Mail("More " + i, "Bob Jones", "Alice Smith", "2024-06-21T08:00:00", true));
+                }
                 zip.CreateEntry(Messages + "Empty/");
                 Add(zip, "Local/Contacts/Contacts.xml", new XElement("contacts",
                     Item("contact", "OPFContactCopy", "DisplayName", "Jane Doe", "FirstName", "Jane", "LastName", "Doe",
@@ -63,10 +68,10 @@ namespace OLMFileExporter.Tests
             return path;
         }
 
-        /// <summary>A message file; its sender and recipients are given by name, e.g. "Alice Smith" is alice@example.com.</summary>
+        /// <summary>A message file; its sender (if any) and recipients are given by name, e.g. "Alice Smith" is alice@example.com.</summary>
         private static XElement Mail(string subject, string from, string to, string time, bool received, params object[] fields)
         {
-            XElement email = Item("email", "OPFMessageCopy", "Subject", subject, "SenderAddress", Address(from),
+            XElement email = Item("email", "OPFMessageCopy", "Subject", subject, "SenderAddress", from == null ? null : Address(from),
                 "ToAddresses", Address(to), "SentTime", time, "ReceivedTime", received ? time : null,
                 "Body", "Body of " + subject, "HTMLBody", "<html><body><p>Body of " + subject + "</p></body></html>",
                 "MessageID", "<" + time + "@example.com>");
@@ -103,9 +108,9 @@ namespace OLMFileExporter.Tests
             return new XElement("contactEmailAddress", new XAttribute("OPFContactEmailAddressAddress", address));
         }
 
-        private static XElement Attachment(string name, string contentType)
+        private static XElement Attachment(string name, string contentType, string storedName)
         {
-            return new XElement("messageAttachment", new XAttribute("OPFAttachmentName", name),
+            return new XElement("messageAttachment", new XAttribute("OPFAttachmentName", storedName),
                 new XAttribute("OPFAttachmentContentType", contentType), new XAttribute("OPFAttachmentURL", Attachments + name));
         }
 

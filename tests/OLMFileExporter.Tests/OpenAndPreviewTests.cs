@@ -71,8 +71,8 @@ namespace OLMFileExporter.Tests
 
                 Assert.Equal(new[]
                 {
-                    "alice@example.com|Quarterly report|bob@example.com|05-03-2024 10:15|05-03-2024 10:15|32 B|report.pdf;figures.txt;|carol@example.com|dave@example.com",
-                    "bob@example.com|Lunch on Friday|alice@example.com|20-06-2024 08:00|20-06-2024 08:00|30 B|||"
+                    "alice@example.com|Quarterly report|bob@example.com|05-03-2024 10:15|05-03-2024 10:15|1.1 KB|report.pdf;figures.txt;|carol@example.com|dave@example.com",
+                    "bob@example.com|Lunch on Friday|alice@example.com|20-06-2024 08:00|20-06-2024 08:00|524 B|||"
                 }, show("Inbox", 2, new[] { "FromC", "SubjectC", "ToC", "SentC", "ReceivedC", "SizeC", "ATTM", "CCM", "BCCM" }));
                 Assert.Equal(new[] { "carol@example.com|Project kickoff" }, show(@"Inbox\Projects", 1, new[] { "FromC", "SubjectC" }));
                 Assert.Equal(new[]

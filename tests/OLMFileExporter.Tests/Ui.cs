@@ -152,12 +152,12 @@ namespace OLMFileExporter.Tests
             return main;
         }
 
-        /// <summary>Opens the sample OLM file, clicks Export, and hands ConvertForm to act, which closes it.</summary>
-        internal static void WithConvertForm(Action<ConvertForm> act)
+        /// <summary>Opens the OLM file (else the sample), clicks Export, and hands ConvertForm to act, which closes it.</summary>
+        internal static void WithConvertForm(Action<ConvertForm> act, string olm = null)
         {
             Run(() =>
             {
-                MainForm main = Open(OlmFiles.Write(Path.Combine(TempFolder(), "sample.olm")));
+                MainForm main = Open(olm ?? OlmFiles.Write(Path.Combine(TempFolder(), "sample.olm")));
                 Answer(act);
                 ClickTool(main, "btnSave");
                 main.Dispose();
@@ -165,11 +165,11 @@ namespace OLMFileExporter.Tests
         }
 
         /// <summary>
-        /// On the sample OLM file's ConvertForm, lets choose set the export options, clicks "Convert Now", waits until all
+        /// On the OLM file's (else the sample's) ConvertForm, lets choose set the export options, clicks "Convert Now", waits until all
         /// is processed (and for the message box that the trial shows after extracting attachments), and closes ConvertForm;
         /// returns its closing status text, and the message box's text after a '|'.
         /// </summary>
-        internal static string Export(Action<ConvertForm> choose)
+        internal static string Export(Action<ConvertForm> choose, string olm = null)
         {
             string status = null;
             WithConvertForm(convert =>
@@ -185,7 +185,7 @@ namespace OLMFileExporter.Tests
                 WaitFor(() => folder.Text.StartsWith("All messages processed") && shown != null);
                 status = folder.Text + "|" + shown;
                 convert.Close();
-            });
+            }, olm);
             return status;
         }
 
