@@ -1219,6 +1219,7 @@ namespace OLMFileExporter
                     if ((Program.OutputType == "pst")&&(ToPST!=null))
                     {
                         ToPST.Dispose();
+                        ToPST = null;
                     }
                     else if ((Program.OutputType == "mbox") && (Program.MType == "single"))
                     {
