@@ -33,9 +33,9 @@ namespace OLMFileExporter
         private string tempSearchFolder = String.Empty;
         private string secondFolder = String.Empty;
 
-        private delegate void _HideMSG();
+        private delegate void _ShowProcessing();
         private delegate void _ShowMessage(int counter, string DFolder, int attCount);
-        private delegate void _ShowMessagexyz(int counter, string Mess);
+        private delegate void _ShowPSTProgress(int counter, string Mess);
 
         public ConvertForm()
         {
@@ -100,14 +100,14 @@ namespace OLMFileExporter
         {
             checkLicense();
         }
-        private void HideMSG()
+        private void ShowProcessing()
         {
             try
             {
                 if (this.txtFolder.InvokeRequired)
                 {
-                    _HideMSG y;
-                    y = new _HideMSG(HideMSG);
+                    _ShowProcessing y;
+                    y = new _ShowProcessing(ShowProcessing);
                     this.Invoke(y, new object[] { });
                 }
                 else
@@ -117,14 +117,14 @@ namespace OLMFileExporter
             }
             catch { }
         }
-        private void ShowMessagexyz(int counter, String Mess)
+        private void ShowPSTProgress(int counter, String Mess)
         {
             try
             {
                 if (this.progressBar1.InvokeRequired)
                 {
-                    _ShowMessagexyz y;
-                    y = new _ShowMessagexyz(ShowMessagexyz);
+                    _ShowPSTProgress y;
+                    y = new _ShowPSTProgress(ShowPSTProgress);
                     this.Invoke(y, new object[] { counter, Mess });
                 }
                 else
@@ -318,13 +318,13 @@ namespace OLMFileExporter
             {
                 Gstorage = new Aspose.Email.Storage.Olm.OlmStorage(Program.OLMFile);
                 arr.Clear();
-                string SaveLocForPST = String.Empty;
+                string SaveLocation = String.Empty;
                 incrTOTAL = 0;
                 incrTOTALAtt = 0;
                 incrAtt = 0;
-                Aspose.Email.Storage.Pst.FolderInfo f = null;
+                Aspose.Email.Storage.Pst.FolderInfo pstFolder = null;
                 string HoldLocation = String.Empty;
-                Aspose.Email.Storage.Mbox.MboxStorageWriter mx = null;
+                Aspose.Email.Storage.Mbox.MboxStorageWriter mboxWriter = null;
 
                 if (Program.OutputType == "pst")
                 {
@@ -332,9 +332,9 @@ namespace OLMFileExporter
                 }
                 else if ((Program.OutputType == "mbox") && (Program.MType == "single"))
                 {
-                    mx = new Aspose.Email.Storage.Mbox.MboxrdStorageWriter(Program.MBoxSingleFile, false);
+                    mboxWriter = new Aspose.Email.Storage.Mbox.MboxrdStorageWriter(Program.MBoxSingleFile, false);
                 }
-                string prevHead = String.Empty;
+                string senderAddress = String.Empty;
                 foreach (olmClass cur_node in Program.arrNodes)
                 {
                     try
@@ -344,12 +344,12 @@ namespace OLMFileExporter
                         {
                             Aspose.Email.Storage.Olm.OlmFolder olmFolder = cur_node.folder;                            
                             #region "pst/others"
-                            Aspose.Email.Storage.Mbox.MboxStorageWriter wx = null;
+                            Aspose.Email.Storage.Mbox.MboxStorageWriter folderMboxWriter = null;
                             if (Program.OutputType == "pst")
                             {
                                 if (((Program.IgnoreEmpty) && (olmFolder.HasMessages == false)) == false)
                                 {
-                                    f = getFolderInfo(path, string.Empty);
+                                    pstFolder = getFolderInfo(path, string.Empty);
                                 }
                             }
                             else if ((Program.OutputType == "msg") || (Program.OutputType == "eml") || (Program.OutputType == "emlx"))
@@ -357,14 +357,14 @@ namespace OLMFileExporter
                                 {
                                     if (((Program.IgnoreEmpty) && (olmFolder.HasMessages == false)) == false)
                                     {
-                                        SaveLocForPST = Program.AllOutputLocation + "\\" + path;
+                                        SaveLocation = Program.AllOutputLocation + "\\" + path;
                                         try
                                         {
-                                            if (Directory.Exists(SaveLocForPST) == false) Directory.CreateDirectory(SaveLocForPST);
+                                            if (Directory.Exists(SaveLocation) == false) Directory.CreateDirectory(SaveLocation);
                                         }
                                         catch { }
 
-                                        HoldLocation = SaveLocForPST;
+                                        HoldLocation = SaveLocation;
                                     }
                                 }
                             }
@@ -375,25 +375,25 @@ namespace OLMFileExporter
                                     String ExtPath = System.IO.Path.GetDirectoryName(path);
                                     if (ExtPath.Trim() != String.Empty)
                                     {
-                                        SaveLocForPST = Program.AllOutputLocation + "\\" + ExtPath;
+                                        SaveLocation = Program.AllOutputLocation + "\\" + ExtPath;
                                         try
                                         {
-                                            if (Directory.Exists(SaveLocForPST) == false) Directory.CreateDirectory(SaveLocForPST);
+                                            if (Directory.Exists(SaveLocation) == false) Directory.CreateDirectory(SaveLocation);
                                         }
                                         catch { }
                                     }
                                     if (Program.MType == "multiple")
                                     {
-                                        String[] ref_cut = path.Split('\\');
-                                        String filePathNA = ref_cut[ref_cut.Length - 1];
-                                        filePathNA = GetSafeFilename(filePathNA);
+                                        String[] pathParts = path.Split('\\');
+                                        String folderName = pathParts[pathParts.Length - 1];
+                                        folderName = GetSafeFilename(folderName);
 
                                         if (ExtPath.Trim() == String.Empty)
-                                            SaveLocForPST = Program.AllOutputLocation + "\\" + filePathNA + "_" + System.Guid.NewGuid().ToString().Substring(0, 2) + ".mbox";
+                                            SaveLocation = Program.AllOutputLocation + "\\" + folderName + "_" + System.Guid.NewGuid().ToString().Substring(0, 2) + ".mbox";
                                         else
-                                            SaveLocForPST = Program.AllOutputLocation + "\\" + ExtPath + "\\" + filePathNA + "_" + System.Guid.NewGuid().ToString().Substring(0, 2) + ".mbox";
+                                            SaveLocation = Program.AllOutputLocation + "\\" + ExtPath + "\\" + folderName + "_" + System.Guid.NewGuid().ToString().Substring(0, 2) + ".mbox";
 
-                                        wx = new Aspose.Email.Storage.Mbox.MboxrdStorageWriter(SaveLocForPST, false);
+                                        folderMboxWriter = new Aspose.Email.Storage.Mbox.MboxrdStorageWriter(SaveLocation, false);
                                     }
                                 }
                             }
@@ -401,11 +401,10 @@ namespace OLMFileExporter
 
                             try
                             {
-                                foreach (Aspose.Email.Mapi.MapiMessage hpop in Gstorage.EnumerateMessages(olmFolder))
+                                foreach (Aspose.Email.Mapi.MapiMessage olmMessage in Gstorage.EnumerateMessages(olmFolder))
                                 {
                                     #region appendmode
-                                    Aspose.Email.Mapi.MapiMessage hmx = new MapiMessage();
-                                    hmx = hpop.Clone();
+                                    Aspose.Email.Mapi.MapiMessage message = olmMessage.Clone();
                                     #endregion
                                     if (Program.OutputType == "attachment")
                                     {
@@ -415,8 +414,8 @@ namespace OLMFileExporter
                                             incrTOTALAtt++;
 
                                             ShowMessage(incrTOTALAtt, olmFolder.Name, incrAtt);
-                                            MapiAttachmentCollection hcolx = hpop.Attachments;
-                                            if (hcolx.Count > 0)
+                                            MapiAttachmentCollection attachments = olmMessage.Attachments;
+                                            if (attachments.Count > 0)
                                             {
                                                 if (Program.isAttachmentSingle)
                                                 {
@@ -424,35 +423,35 @@ namespace OLMFileExporter
                                                 }
                                                 else
                                                 {
-                                                    SaveLocForPST = Program.AllOutputLocation + "\\" + path;
+                                                    SaveLocation = Program.AllOutputLocation + "\\" + path;
                                                     try
                                                     {
-                                                        if (Directory.Exists(SaveLocForPST) == false) Directory.CreateDirectory(SaveLocForPST);
+                                                        if (Directory.Exists(SaveLocation) == false) Directory.CreateDirectory(SaveLocation);
                                                     }
                                                     catch { }
 
-                                                    HoldLocation = SaveLocForPST;
+                                                    HoldLocation = SaveLocation;
                                                     
                                                 }
 
                                                 try
                                                 {
-                                                    foreach (MapiAttachment hpopa in hcolx)
+                                                    foreach (MapiAttachment attachment in attachments)
                                                     {
                                                         try
                                                         {
-                                                            if ((Program.FileExtension.ToUpper() == "ALL") || (Program.FileExtension.ToUpper() == hpopa.Extension.ToUpper()))
+                                                            if ((Program.FileExtension.ToUpper() == "ALL") || (Program.FileExtension.ToUpper() == attachment.Extension.ToUpper()))
                                                             {
-                                                                String savepth = HoldLocation + "\\" + System.IO.Path.GetFileName(hpopa.FileName);
+                                                                String savepth = HoldLocation + "\\" + System.IO.Path.GetFileName(attachment.FileName);
 
                                                                 if (File.Exists(savepth))
                                                                 {
-                                                                    string saveFileWithoutExt = System.IO.Path.GetFileNameWithoutExtension(hpopa.FileName);
-                                                                    string savecng = saveFileWithoutExt + System.Guid.NewGuid().ToString().Substring(0, 3) + hpopa.Extension;
-                                                                    savepth = HoldLocation + "\\" + savecng;
+                                                                    string saveFileWithoutExt = System.IO.Path.GetFileNameWithoutExtension(attachment.FileName);
+                                                                    string uniqueName = saveFileWithoutExt + System.Guid.NewGuid().ToString().Substring(0, 3) + attachment.Extension;
+                                                                    savepth = HoldLocation + "\\" + uniqueName;
                                                                 }
 
-                                                                hpopa.Save(savepth);
+                                                                attachment.Save(savepth);
 
                                                                 incrAtt++;
                                                             }
@@ -470,11 +469,11 @@ namespace OLMFileExporter
                                         #region easy
                                         try
                                         {
-                                            while (hmx.Attachments.Count > 0)
+                                            while (message.Attachments.Count > 0)
                                             {
                                                 try
                                                 {
-                                                    hmx.Attachments.RemoveAt(0);
+                                                    message.Attachments.RemoveAt(0);
                                                 }
                                                 catch { }
                                             }
@@ -483,14 +482,14 @@ namespace OLMFileExporter
 
                                         try
                                         {
-                                            MapiAttachmentCollection hcolx = hpop.Attachments;
+                                            MapiAttachmentCollection attachments = olmMessage.Attachments;
                                             try
                                             {
-                                                foreach (MapiAttachment hpopa in hcolx)
+                                                foreach (MapiAttachment attachment in attachments)
                                                 {
                                                     try
                                                     {
-                                                        hmx.Attachments.Add(hpopa);
+                                                        message.Attachments.Add(attachment);
                                                     }
                                                     catch { }
                                                 }
@@ -499,22 +498,22 @@ namespace OLMFileExporter
                                         }
                                         catch { }
                                         #endregion
-                                        f = null;
+                                        pstFolder = null;
 
                                         #region IMAP
                                         try
                                         {
                                             if (Program.OutputType =="imap")
                                             { 
-                                                if (hmx.MessageClass == "IPM.Note")
+                                                if (message.MessageClass == "IPM.Note")
                                                 {
                                                     if (Program.isDefaultFoldersIMAP)
                                                     {
-                                                        UploadEML_Default_Folder(hmx.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions()),olmFolder.Path);
+                                                        UploadEML_Default_Folder(message.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions()),olmFolder.Path);
                                                     }
                                                     else
                                                     {
-                                                        UploadEML(hmx.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions()), olmFolder.Path);
+                                                        UploadEML(message.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions()), olmFolder.Path);
                                                     }
                                                 }
 
@@ -523,7 +522,7 @@ namespace OLMFileExporter
                                             else if ((Program.OutputType == "eml") || (Program.OutputType == "msg")|| (Program.OutputType == "emlx"))
                                             {
                                                 #region set to Folder as PST/MBOX
-                                                string fName = hmx.Subject;
+                                                string fName = message.Subject;
                                                 if ((fName != null) && (fName != String.Empty)) fName = (GetSafeFilename(fName));
                                                 else fName = String.Empty;
 
@@ -536,13 +535,13 @@ namespace OLMFileExporter
                                                     DateTime t = DateTime.Now;
                                                     try
                                                     {
-                                                        t = hmx.DeliveryTime;
+                                                        t = message.DeliveryTime;
                                                     }
                                                     catch
                                                     {
                                                         try
                                                         {
-                                                            t = hmx.ClientSubmitTime;
+                                                            t = message.ClientSubmitTime;
                                                         }
                                                         catch { }
                                                     }
@@ -556,23 +555,23 @@ namespace OLMFileExporter
                                                 {
                                                     if (fName.Trim() != String.Empty)
                                                     {
-                                                        SaveLocForPST = HoldLocation + "\\" + fName + "_" + (incrTOTAL + 1).ToString() + "." + Program.OutputType;
+                                                        SaveLocation = HoldLocation + "\\" + fName + "_" + (incrTOTAL + 1).ToString() + "." + Program.OutputType;
                                                     }
                                                     else
                                                     {
-                                                        SaveLocForPST = HoldLocation + "\\" + (incrTOTAL + 1).ToString() + "." + Program.OutputType;
+                                                        SaveLocation = HoldLocation + "\\" + (incrTOTAL + 1).ToString() + "." + Program.OutputType;
                                                     }
                                                     if (Program.OutputType == "eml")
                                                     {
-                                                        hmx.Save(SaveLocForPST, SaveOptions.DefaultEml);
+                                                        message.Save(SaveLocation, SaveOptions.DefaultEml);
                                                     }
                                                     else if (Program.OutputType == "emlx")
                                                     {
-                                                        hmx.Save(SaveLocForPST, SaveOptions.DefaultEmlx);
+                                                        message.Save(SaveLocation, SaveOptions.DefaultEmlx);
                                                     }
                                                     else if (Program.OutputType == "msg")
                                                     {
-                                                        hmx.Save(SaveLocForPST, SaveOptions.DefaultMsg);
+                                                        message.Save(SaveLocation, SaveOptions.DefaultMsg);
                                                     }
                                                 }
                                                 #endregion
@@ -581,20 +580,20 @@ namespace OLMFileExporter
                                             if ((Program.OutputType == "mbox") && (Program.MType == "single"))
                                             {
                                                 #region right now writing all
-                                                Aspose.Email.MailMessage numm = hmx.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
+                                                Aspose.Email.MailMessage mailMessage = message.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
                                                 bool isAddMessage = true;
                                                 if (Program.isDateFilterSelected)
                                                 {
                                                     DateTime t = DateTime.Now;
                                                     try
                                                     {
-                                                        t = hmx.DeliveryTime;
+                                                        t = message.DeliveryTime;
                                                     }
                                                     catch
                                                     {
                                                         try
                                                         {
-                                                            t = hmx.ClientSubmitTime;
+                                                            t = message.ClientSubmitTime;
                                                         }
                                                         catch { }
                                                     }
@@ -604,27 +603,27 @@ namespace OLMFileExporter
                                                         isAddMessage = false;
                                                     }
                                                 }
-                                                if (isAddMessage) mx.WriteMessage(numm);
+                                                if (isAddMessage) mboxWriter.WriteMessage(mailMessage);
                                                 ShowMessage(incrTOTAL, olmFolder.Name, 0);
                                                 #endregion
                                             }
                                             if ((Program.OutputType == "mbox") && (Program.MType == "multiple"))
                                             {
                                                 #region as folders
-                                                Aspose.Email.MailMessage nummh = hmx.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
+                                                Aspose.Email.MailMessage mailMessage = message.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
                                                 bool isAddMessage = true;
                                                 if (Program.isDateFilterSelected)
                                                 {
                                                     DateTime t = DateTime.Now;
                                                     try
                                                     {
-                                                        t = hmx.DeliveryTime;
+                                                        t = message.DeliveryTime;
                                                     }
                                                     catch
                                                     {
                                                         try
                                                         {
-                                                            t = hmx.ClientSubmitTime;
+                                                            t = message.ClientSubmitTime;
                                                         }
                                                         catch { }
                                                     }
@@ -634,23 +633,23 @@ namespace OLMFileExporter
                                                         isAddMessage = false;
                                                     }
                                                 }
-                                                if (isAddMessage) wx.WriteMessage(nummh);
+                                                if (isAddMessage) folderMboxWriter.WriteMessage(mailMessage);
                                                 ShowMessage(incrTOTAL, olmFolder.Name, 0);
                                                 #endregion
                                             }
                                             if (Program.OutputType == "pst")
                                             {
-                                                if (hmx.MessageClass == "IPM.Contact")
+                                                if (message.MessageClass == "IPM.Contact")
                                                 {
                                                     #region contact
-                                                    if (f == null)
+                                                    if (pstFolder == null)
                                                     {
-                                                        f = ToPST.GetPredefinedFolder(Aspose.Email.Storage.Pst.StandardIpmFolder.Contacts);
-                                                        if (f == null) f = ToPST.CreatePredefinedFolder("Contacts", Aspose.Email.Storage.Pst.StandardIpmFolder.Contacts);
+                                                        pstFolder = ToPST.GetPredefinedFolder(Aspose.Email.Storage.Pst.StandardIpmFolder.Contacts);
+                                                        if (pstFolder == null) pstFolder = ToPST.CreatePredefinedFolder("Contacts", Aspose.Email.Storage.Pst.StandardIpmFolder.Contacts);
                                                     }
                                                     try //just redesigning contact as others are interfering with pst file
                                                     {
-                                                        Aspose.Email.Mapi.MapiContact oc = (Aspose.Email.Mapi.MapiContact)hmx.ToMapiMessageItem();
+                                                        Aspose.Email.Mapi.MapiContact oc = (Aspose.Email.Mapi.MapiContact)message.ToMapiMessageItem();
                                                         Aspose.Email.Mapi.MapiContact nc = new Aspose.Email.Mapi.MapiContact();
 
                                                         #region extra
@@ -886,34 +885,34 @@ namespace OLMFileExporter
                                                         catch { }
                                                         #endregion
 
-                                                        f.AddMapiMessageItem(nc);
+                                                        pstFolder.AddMapiMessageItem(nc);
                                                        
-                                                        ShowMessage(incrTOTAL, f.DisplayName, 0);
+                                                        ShowMessage(incrTOTAL, pstFolder.DisplayName, 0);
                                                     }
                                                     catch
                                                     {
-                                                        f.AddMapiMessageItem(hmx);
-                                                        ShowMessage(incrTOTAL, f.DisplayName, 0);
+                                                        pstFolder.AddMapiMessageItem(message);
+                                                        ShowMessage(incrTOTAL, pstFolder.DisplayName, 0);
                                                     }
                                                     #endregion
                                                 }
-                                                else if (hmx.MessageClass == "IPM.Appointment")
+                                                else if (message.MessageClass == "IPM.Appointment")
                                                 {
 
                                                     #region appointment
-                                                    Aspose.Email.Storage.Pst.FolderInfo tf = null;
-                                                    if (f == null)
+                                                    Aspose.Email.Storage.Pst.FolderInfo calendarFolder = null;
+                                                    if (pstFolder == null)
                                                     {
-                                                        tf = getFolderInfo(path, "cal");
-                                                        tf.ChangeContainerClass("IPF.Appointment");
+                                                        calendarFolder = getFolderInfo(path, "cal");
+                                                        calendarFolder.ChangeContainerClass("IPF.Appointment");
                                                     }
-                                                    if (tf == null)
+                                                    if (calendarFolder == null)
                                                     {
-                                                        tf = ToPST.CreatePredefinedFolder("Calendar", Aspose.Email.Storage.Pst.StandardIpmFolder.Appointments);
+                                                        calendarFolder = ToPST.CreatePredefinedFolder("Calendar", Aspose.Email.Storage.Pst.StandardIpmFolder.Appointments);
                                                     }
                                                     try
                                                     {
-                                                        Aspose.Email.Mapi.MapiCalendar olc = (Aspose.Email.Mapi.MapiCalendar)hmx.ToMapiMessageItem();
+                                                        Aspose.Email.Mapi.MapiCalendar olc = (Aspose.Email.Mapi.MapiCalendar)message.ToMapiMessageItem();
                                                         Aspose.Email.Mapi.MapiCalendar nl = new Aspose.Email.Mapi.MapiCalendar();
 
                                                         #region Timezone
@@ -1015,7 +1014,7 @@ namespace OLMFileExporter
                                                         {
                                                             if (isAddMessage)
                                                             {
-                                                                tf.AddMapiMessageItem(nl);
+                                                                calendarFolder.AddMapiMessageItem(nl);
                                                             }
                                                         }
                                                         catch (Exception ex)
@@ -1030,54 +1029,54 @@ namespace OLMFileExporter
                                                     }
                                                     catch
                                                     {
-                                                        tf.AddMapiMessageItem(hmx);
-                                                        ShowMessage(incrTOTAL, tf.DisplayName, 0);
+                                                        calendarFolder.AddMapiMessageItem(message);
+                                                        ShowMessage(incrTOTAL, calendarFolder.DisplayName, 0);
                                                     }
                                                     #endregion
                                                 }
-                                                else if (hmx.MessageClass == "IPM.Task")
+                                                else if (message.MessageClass == "IPM.Task")
                                                 {
                                                     #region task
-                                                    if (f == null)
+                                                    if (pstFolder == null)
                                                     {
-                                                        f = ToPST.GetPredefinedFolder(Aspose.Email.Storage.Pst.StandardIpmFolder.Tasks);
-                                                        if (f == null) f = ToPST.CreatePredefinedFolder("Tasks", Aspose.Email.Storage.Pst.StandardIpmFolder.Tasks);
+                                                        pstFolder = ToPST.GetPredefinedFolder(Aspose.Email.Storage.Pst.StandardIpmFolder.Tasks);
+                                                        if (pstFolder == null) pstFolder = ToPST.CreatePredefinedFolder("Tasks", Aspose.Email.Storage.Pst.StandardIpmFolder.Tasks);
                                                     }
                                                     try
                                                     {
-                                                        Aspose.Email.Mapi.MapiTask otask = (Aspose.Email.Mapi.MapiTask)hmx.ToMapiMessageItem();
-                                                        f.AddMapiMessageItem(otask);
+                                                        Aspose.Email.Mapi.MapiTask otask = (Aspose.Email.Mapi.MapiTask)message.ToMapiMessageItem();
+                                                        pstFolder.AddMapiMessageItem(otask);
 
-                                                        ShowMessage(incrTOTAL, f.DisplayName, 0);
+                                                        ShowMessage(incrTOTAL, pstFolder.DisplayName, 0);
                                                     }
                                                     catch
                                                     {
-                                                        f.AddMapiMessageItem(hmx);
-                                                        ShowMessage(incrTOTAL, f.DisplayName, 0);
+                                                        pstFolder.AddMapiMessageItem(message);
+                                                        ShowMessage(incrTOTAL, pstFolder.DisplayName, 0);
                                                     }
                                                     #endregion
                                                 }
-                                                else if (hmx.MessageClass == "IPM.StickyNote")
+                                                else if (message.MessageClass == "IPM.StickyNote")
                                                 {
                                                     #region message notes
-                                                    if (f == null)
+                                                    if (pstFolder == null)
                                                     {
-                                                        f = ToPST.GetPredefinedFolder(Aspose.Email.Storage.Pst.StandardIpmFolder.Notes);
-                                                        if (f == null) f = ToPST.CreatePredefinedFolder("Notes", Aspose.Email.Storage.Pst.StandardIpmFolder.Notes);
+                                                        pstFolder = ToPST.GetPredefinedFolder(Aspose.Email.Storage.Pst.StandardIpmFolder.Notes);
+                                                        if (pstFolder == null) pstFolder = ToPST.CreatePredefinedFolder("Notes", Aspose.Email.Storage.Pst.StandardIpmFolder.Notes);
                                                     }
                                                     try
                                                     {
-                                                        Aspose.Email.Mapi.MapiNote onote = (Aspose.Email.Mapi.MapiNote)hmx.ToMapiMessageItem();
-                                                        f.AddMapiMessageItem(onote);
+                                                        Aspose.Email.Mapi.MapiNote onote = (Aspose.Email.Mapi.MapiNote)message.ToMapiMessageItem();
+                                                        pstFolder.AddMapiMessageItem(onote);
 
-                                                        ShowMessage(incrTOTAL, f.DisplayName, 0);
+                                                        ShowMessage(incrTOTAL, pstFolder.DisplayName, 0);
                                                     }
                                                     catch
                                                     {
                                                         try
                                                         {
-                                                            f.AddMapiMessageItem(hmx);
-                                                            ShowMessage(incrTOTAL, f.DisplayName, 0);
+                                                            pstFolder.AddMapiMessageItem(message);
+                                                            ShowMessage(incrTOTAL, pstFolder.DisplayName, 0);
                                                         }
                                                         catch { }
                                                     }
@@ -1087,42 +1086,42 @@ namespace OLMFileExporter
                                                 {
                                                     #region all
                                                     //Generic
-                                                    if ((f == null) && (((Program.IgnoreEmpty) && (olmFolder.HasMessages == false)) == false))
+                                                    if ((pstFolder == null) && (((Program.IgnoreEmpty) && (olmFolder.HasMessages == false)) == false))
                                                     {
-                                                        f = getFolderInfo(path, string.Empty);
+                                                        pstFolder = getFolderInfo(path, string.Empty);
                                                     }
                                                     try
                                                     {
-                                                        Aspose.Email.MailMessage mmf = hmx.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
+                                                        Aspose.Email.MailMessage mailMessage = message.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
 
-                                                        prevHead = String.Empty;
+                                                        senderAddress = String.Empty;
                                                         try
                                                         {
                                                             try
                                                             {
-                                                                prevHead = mmf.From.Address;
+                                                                senderAddress = mailMessage.From.Address;
                                                             }
                                                             catch { }
-                                                            mmf.Headers["From"] = mmf.From.DisplayName;
-                                                            mmf.IsDraft = false;
+                                                            mailMessage.Headers["From"] = mailMessage.From.DisplayName;
+                                                            mailMessage.IsDraft = false;
                                                         }
                                                         catch { }
-                                                        Aspose.Email.Mapi.MapiMessage hOlmMessage = Aspose.Email.Mapi.MapiMessage.FromMailMessage(mmf, new MapiConversionOptions());
+                                                        Aspose.Email.Mapi.MapiMessage pstMessage = Aspose.Email.Mapi.MapiMessage.FromMailMessage(mailMessage, new MapiConversionOptions());
 
                                                         #region Shifting times by the selected timezone
                                                         if (Program.isTimeZoneUsed)
                                                         {
                                                             try
                                                             {
-                                                                hOlmMessage.DeliveryTime = (hOlmMessage.DeliveryTime).AddHours(Program.hour_timezone);
-                                                                hOlmMessage.DeliveryTime = (hOlmMessage.DeliveryTime).AddMinutes(Program.min_timezone);
+                                                                pstMessage.DeliveryTime = (pstMessage.DeliveryTime).AddHours(Program.hour_timezone);
+                                                                pstMessage.DeliveryTime = (pstMessage.DeliveryTime).AddMinutes(Program.min_timezone);
                                                             }
                                                             catch { }
 
                                                             try
                                                             {
-                                                                hOlmMessage.ClientSubmitTime = (hOlmMessage.ClientSubmitTime).AddHours(Program.hour_timezone);
-                                                                hOlmMessage.ClientSubmitTime = (hOlmMessage.ClientSubmitTime).AddMinutes(Program.min_timezone);
+                                                                pstMessage.ClientSubmitTime = (pstMessage.ClientSubmitTime).AddHours(Program.hour_timezone);
+                                                                pstMessage.ClientSubmitTime = (pstMessage.ClientSubmitTime).AddMinutes(Program.min_timezone);
                                                             }
                                                             catch { }
                                                         }
@@ -1131,9 +1130,9 @@ namespace OLMFileExporter
 
                                                         try
                                                         {
-                                                            hOlmMessage.SenderEmailAddress = prevHead;
-                                                            hOlmMessage.SenderSmtpAddress = prevHead;
-                                                            hOlmMessage.SentRepresentingEmailAddress = prevHead;
+                                                            pstMessage.SenderEmailAddress = senderAddress;
+                                                            pstMessage.SenderSmtpAddress = senderAddress;
+                                                            pstMessage.SentRepresentingEmailAddress = senderAddress;
                                                         }
                                                         catch { }
                                                         bool isAddMessage = true;
@@ -1142,13 +1141,13 @@ namespace OLMFileExporter
                                                             DateTime t = DateTime.Now;
                                                             try
                                                             {
-                                                                t = hOlmMessage.DeliveryTime;
+                                                                t = pstMessage.DeliveryTime;
                                                             }
                                                             catch
                                                             {
                                                                 try
                                                                 {
-                                                                    t = hOlmMessage.ClientSubmitTime;
+                                                                    t = pstMessage.ClientSubmitTime;
                                                                 }
                                                                 catch { }
                                                             }
@@ -1158,7 +1157,7 @@ namespace OLMFileExporter
                                                                 isAddMessage = false;
                                                             }
                                                         }
-                                                        if (isAddMessage) f.AddMapiMessageItem(hOlmMessage);
+                                                        if (isAddMessage) pstFolder.AddMapiMessageItem(pstMessage);
                                                     }
                                                     catch (Exception ex)
                                                     {
@@ -1168,7 +1167,7 @@ namespace OLMFileExporter
                                                         }
                                                         catch { }
                                                     }
-                                                    ShowMessage(incrTOTAL, f.DisplayName, 0);
+                                                    ShowMessage(incrTOTAL, pstFolder.DisplayName, 0);
                                                     #endregion
                                                 }
                                             }
@@ -1198,7 +1197,7 @@ namespace OLMFileExporter
                             #region dispose
                             if ((Program.OutputType == "mbox") && (Program.MType == "multiple"))
                             {
-                                wx?.Dispose();
+                                folderMboxWriter?.Dispose();
                             }
                             #endregion
                         }
@@ -1223,7 +1222,7 @@ namespace OLMFileExporter
                     }
                     else if ((Program.OutputType == "mbox") && (Program.MType == "single"))
                     {
-                        mx.Dispose();
+                        mboxWriter.Dispose();
                     }
                 }
                 catch { }
@@ -1423,9 +1422,9 @@ namespace OLMFileExporter
             AuthenticateAccount authAccnt = new AuthenticateAccount();
             authAccnt.ShowDialog();
         }
-        private void UploadEML_Default_Folder(Aspose.Email.MailMessage mess,string dirNamex)
+        private void UploadEML_Default_Folder(Aspose.Email.MailMessage mess,string folderPath)
         {
-            string dirName = dirNamex.Replace("\\","/");
+            string dirName = folderPath.Replace("\\","/");
             ImapFolderInfo fInfo = null;
             string[] folders = dirName.Split('/');
             string newPath = String.Empty;
@@ -1480,7 +1479,7 @@ namespace OLMFileExporter
                 {
                     Program.isNewFolder = false;
                     String tempRoot = System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.ToTitleCase(Program.strNewFolder.ToLower());
-                    tempRoot = RemoveHASH(tempRoot);
+                    tempRoot = TrimSlashes(tempRoot);
                     try
                     {
                         if (tempRoot != firstFolder)
@@ -1504,7 +1503,7 @@ namespace OLMFileExporter
                     filePath = System.Threading.Thread.CurrentThread.CurrentCulture.TextInfo.ToTitleCase(filePath.ToLower());//toTitleCase
                     
                     isTest = false;
-                    filePath = RemoveHASH(filePath);
+                    filePath = TrimSlashes(filePath);
                     try
                     {
                         if (secondFolder != filePath)
@@ -1554,7 +1553,7 @@ namespace OLMFileExporter
 
         }
 
-        private string RemoveHASH(string str)
+        private string TrimSlashes(string str)
         {
             string res = str;
             res = res.Replace("\\", "/");
