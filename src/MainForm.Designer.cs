@@ -426,8 +426,7 @@ namespace OLMFileExporter
             {
                 try
                 {
-                    TreeNode obj = e.Node;
-                    string path = Program.selectedPath = obj.FullPath;
+                    Program.selectedPath = e.Node.FullPath;
                 }
                 catch
                 {
@@ -506,7 +505,7 @@ namespace OLMFileExporter
 
                 foreach (OlmFolder fld in Gstorage.FolderHierarchy)
                 {
-                    if (arr[0].ToString().ToLower() == fld.Name.ToString().ToLower())
+                    if (arr[0].ToString().ToLower() == fld.Name.ToLower())
                     {
                         finalFolder = fld;
                         break;
@@ -545,22 +544,22 @@ namespace OLMFileExporter
                                 cls.Incr = -11;
                                 BindGridContacts(cls);
                             }
-                            MapiContact mappicontact = null;
+                            MapiContact mapiContact = null;
                             try
                             {
-                                mappicontact = (MapiContact)msge.ToMapiMessageItem();
+                                mapiContact = (MapiContact)msge.ToMapiMessageItem();
                             }
                             catch
                             {
                             }
 
                             ContactsClass clsv = new ContactsClass();
-                            string fullname = mappicontact.NameInfo.DisplayName;
-                            string company = mappicontact.ProfessionalInfo.CompanyName;
+                            string fullname = mapiContact.NameInfo.DisplayName;
+                            string company = mapiContact.ProfessionalInfo.CompanyName;
                             string email = string.Empty;
-                            string email1 = Convert.ToString(mappicontact.ElectronicAddresses.Email1.EmailAddress);
-                            string email2 = Convert.ToString(mappicontact.ElectronicAddresses.Email2.EmailAddress);
-                            string email3 = Convert.ToString(mappicontact.ElectronicAddresses.Email3.EmailAddress);
+                            string email1 = Convert.ToString(mapiContact.ElectronicAddresses.Email1.EmailAddress);
+                            string email2 = Convert.ToString(mapiContact.ElectronicAddresses.Email2.EmailAddress);
+                            string email3 = Convert.ToString(mapiContact.ElectronicAddresses.Email3.EmailAddress);
                             if (email1 == null)
                             {
                                 email1 = string.Empty;
@@ -575,41 +574,41 @@ namespace OLMFileExporter
                             }
                             if (email1 != string.Empty && email2!= string.Empty && email3!=string.Empty)
                             {
-                                email = Convert.ToString(mappicontact.ElectronicAddresses.Email1.EmailAddress) + "  , " + Convert.ToString(mappicontact.ElectronicAddresses.Email2.EmailAddress) + " ,  " + Convert.ToString(mappicontact.ElectronicAddresses.Email3.EmailAddress);
+                                email = Convert.ToString(mapiContact.ElectronicAddresses.Email1.EmailAddress) + "  , " + Convert.ToString(mapiContact.ElectronicAddresses.Email2.EmailAddress) + " ,  " + Convert.ToString(mapiContact.ElectronicAddresses.Email3.EmailAddress);
                             }
                             else if (email1 != string.Empty && email2 != string.Empty && email3 == string.Empty)
                             {
-                                email = Convert.ToString(mappicontact.ElectronicAddresses.Email1.EmailAddress) + "  , " + Convert.ToString(mappicontact.ElectronicAddresses.Email2.EmailAddress);
+                                email = Convert.ToString(mapiContact.ElectronicAddresses.Email1.EmailAddress) + "  , " + Convert.ToString(mapiContact.ElectronicAddresses.Email2.EmailAddress);
                             }
                              else if (email1 != string.Empty && email2 == string.Empty && email3 != string.Empty)
                              {
-                                 email = Convert.ToString(mappicontact.ElectronicAddresses.Email1.EmailAddress) + "  , " + Convert.ToString(mappicontact.ElectronicAddresses.Email3.EmailAddress);
+                                 email = Convert.ToString(mapiContact.ElectronicAddresses.Email1.EmailAddress) + "  , " + Convert.ToString(mapiContact.ElectronicAddresses.Email3.EmailAddress);
                              }
                              else if (email1 == string.Empty && email2 != string.Empty && email3 != string.Empty)
                              {
-                                 email = Convert.ToString(mappicontact.ElectronicAddresses.Email2.EmailAddress) + "  , " + Convert.ToString(mappicontact.ElectronicAddresses.Email3.EmailAddress);
+                                 email = Convert.ToString(mapiContact.ElectronicAddresses.Email2.EmailAddress) + "  , " + Convert.ToString(mapiContact.ElectronicAddresses.Email3.EmailAddress);
                              }
                              else if (email1 != string.Empty && email2 == string.Empty && email3 == string.Empty)
                              {
-                                 email = Convert.ToString(mappicontact.ElectronicAddresses.Email1.EmailAddress);
+                                 email = Convert.ToString(mapiContact.ElectronicAddresses.Email1.EmailAddress);
                              }
                              else if (email1 == string.Empty && email2 != string.Empty && email3 == string.Empty)
                              {
-                                 email = Convert.ToString(mappicontact.ElectronicAddresses.Email2.EmailAddress);
+                                 email = Convert.ToString(mapiContact.ElectronicAddresses.Email2.EmailAddress);
                              }
                              else if (email1 == string.Empty && email2 == string.Empty && email3 != string.Empty)
                              {
-                                 email = Convert.ToString(mappicontact.ElectronicAddresses.Email3.EmailAddress);
+                                 email = Convert.ToString(mapiContact.ElectronicAddresses.Email3.EmailAddress);
                              }
                              else if (email1 == string.Empty && email2 == string.Empty && email3 == string.Empty)
                              {
                                  email = string.Empty;
                              }
-                            string jobtitile = mappicontact.ProfessionalInfo.Title;
-                            string webpageaddress = mappicontact.PersonalInfo.BusinessHomePage;
-                            string businessaddress = mappicontact.PhysicalAddresses.WorkAddress.Address;
-                            string businessphoneno = Convert.ToString(mappicontact.Telephones.BusinessTelephoneNumber);
-                            string businessphoneno2 = Convert.ToString(mappicontact.Telephones.Business2TelephoneNumber);
+                            string jobtitile = mapiContact.ProfessionalInfo.Title;
+                            string webpageaddress = mapiContact.PersonalInfo.BusinessHomePage;
+                            string businessaddress = mapiContact.PhysicalAddresses.WorkAddress.Address;
+                            string businessphoneno = Convert.ToString(mapiContact.Telephones.BusinessTelephoneNumber);
+                            string businessphoneno2 = Convert.ToString(mapiContact.Telephones.Business2TelephoneNumber);
                             string businessphonenoFinal = string.Empty;
                             if (businessphoneno == null)
                             {
@@ -621,19 +620,19 @@ namespace OLMFileExporter
                             }
                             if (businessphoneno != string.Empty && businessphoneno2 != string.Empty)
                             {
-                                businessphonenoFinal = Convert.ToString(mappicontact.Telephones.BusinessTelephoneNumber) + " , " +
-                                                    mappicontact.Telephones.Business2TelephoneNumber;
+                                businessphonenoFinal = Convert.ToString(mapiContact.Telephones.BusinessTelephoneNumber) + " , " +
+                                                    mapiContact.Telephones.Business2TelephoneNumber;
                             }
                             else if (businessphoneno == string.Empty && businessphoneno2 != string.Empty)
                             {
-                                businessphonenoFinal = Convert.ToString(mappicontact.Telephones.Business2TelephoneNumber);
+                                businessphonenoFinal = Convert.ToString(mapiContact.Telephones.Business2TelephoneNumber);
                             }
                             if (businessphoneno != string.Empty && businessphoneno2 == string.Empty)
                             {
-                                businessphonenoFinal = Convert.ToString(mappicontact.Telephones.BusinessTelephoneNumber);
+                                businessphonenoFinal = Convert.ToString(mapiContact.Telephones.BusinessTelephoneNumber);
                             }
-                            string homephneno = mappicontact.Telephones.HomeTelephoneNumber;
-                            string homephneno2 = mappicontact.Telephones.Home2TelephoneNumber;
+                            string homephneno = mapiContact.Telephones.HomeTelephoneNumber;
+                            string homephneno2 = mapiContact.Telephones.Home2TelephoneNumber;
 
                             if (homephneno == null)
                             {
@@ -646,22 +645,22 @@ namespace OLMFileExporter
                             string homephonenofinal = string.Empty;
                             if (homephneno != string.Empty && homephneno2 != string.Empty)
                             {
-                                homephonenofinal = Convert.ToString(mappicontact.Telephones.HomeTelephoneNumber) + " , " + Convert.ToString(mappicontact.Telephones.Home2TelephoneNumber);
+                                homephonenofinal = Convert.ToString(mapiContact.Telephones.HomeTelephoneNumber) + " , " + Convert.ToString(mapiContact.Telephones.Home2TelephoneNumber);
                             }
                             else if (homephneno != string.Empty && homephneno2 == string.Empty)
                             {
-                                homephonenofinal = Convert.ToString(mappicontact.Telephones.HomeTelephoneNumber);
+                                homephonenofinal = Convert.ToString(mapiContact.Telephones.HomeTelephoneNumber);
                             }
                             else if (homephneno == string.Empty && homephneno2 != string.Empty)
                             {
-                                homephonenofinal = Convert.ToString(mappicontact.Telephones.Home2TelephoneNumber);
+                                homephonenofinal = Convert.ToString(mapiContact.Telephones.Home2TelephoneNumber);
                             }
 
-                            string businessFaxno = mappicontact.ElectronicAddresses.BusinessFax.FaxNumber;
+                            string businessFaxno = mapiContact.ElectronicAddresses.BusinessFax.FaxNumber;
 
-                            string mobileno = mappicontact.Telephones.MobileTelephoneNumber;
+                            string mobileno = mapiContact.Telephones.MobileTelephoneNumber;
 
-                            string homeaddress = mappicontact.PhysicalAddresses.HomeAddress.Address;
+                            string homeaddress = mapiContact.PhysicalAddresses.HomeAddress.Address;
 
                             try
                             {
@@ -749,91 +748,91 @@ namespace OLMFileExporter
                             }
                             try
                             {
-                                clsv.WorkAddress_City = mappicontact.PhysicalAddresses.WorkAddress.City;
+                                clsv.WorkAddress_City = mapiContact.PhysicalAddresses.WorkAddress.City;
                             }
                             catch
                             {
                             }
                             try
                             {
-                                clsv.WorkAddress_Address = mappicontact.PhysicalAddresses.WorkAddress.Address;
+                                clsv.WorkAddress_Address = mapiContact.PhysicalAddresses.WorkAddress.Address;
                             }
                             catch
                             {
                             }
                             try
                             {
-                                clsv.WorkAddress_Country = mappicontact.PhysicalAddresses.WorkAddress.Country;
+                                clsv.WorkAddress_Country = mapiContact.PhysicalAddresses.WorkAddress.Country;
                             }
                             catch
                             {
                             }
                             try
                             {
-                                clsv.WorkAddress_PostalCode = mappicontact.PhysicalAddresses.WorkAddress.PostalCode;
+                                clsv.WorkAddress_PostalCode = mapiContact.PhysicalAddresses.WorkAddress.PostalCode;
                             }
                             catch
                             {
                             }
                             try
                             {
-                                clsv.WorkAddress_StateOrProvince = mappicontact.PhysicalAddresses.WorkAddress.StateOrProvince;
+                                clsv.WorkAddress_StateOrProvince = mapiContact.PhysicalAddresses.WorkAddress.StateOrProvince;
                             }
                             catch
                             {
                             }
                             try
                             {
-                                clsv.WorkAddress_Street = mappicontact.PhysicalAddresses.WorkAddress.Street;
+                                clsv.WorkAddress_Street = mapiContact.PhysicalAddresses.WorkAddress.Street;
                             }
                             catch
                             {
                             }
                             try
                             {
-                                clsv.DepartmentName = mappicontact.ProfessionalInfo.DepartmentName;
+                                clsv.DepartmentName = mapiContact.ProfessionalInfo.DepartmentName;
                             }
                             catch
                             {
                             }
                             try
                             {
-                                clsv.HomeAddress_City = mappicontact.PhysicalAddresses.HomeAddress.City;
+                                clsv.HomeAddress_City = mapiContact.PhysicalAddresses.HomeAddress.City;
                             }
                             catch
                             {
                             }
                             try
                             {
-                                clsv.HomeAddress_Country = mappicontact.PhysicalAddresses.HomeAddress.Country;
+                                clsv.HomeAddress_Country = mapiContact.PhysicalAddresses.HomeAddress.Country;
                             }
                             catch
                             {
                             }
                             try
                             {
-                                clsv.HomeAddress_PostalCode = mappicontact.PhysicalAddresses.HomeAddress.PostalCode;
+                                clsv.HomeAddress_PostalCode = mapiContact.PhysicalAddresses.HomeAddress.PostalCode;
                             }
                             catch
                             {
                             }
                             try
                             {
-                                clsv.HomeAddress_StateOrProvince = mappicontact.PhysicalAddresses.HomeAddress.StateOrProvince;
+                                clsv.HomeAddress_StateOrProvince = mapiContact.PhysicalAddresses.HomeAddress.StateOrProvince;
                             }
                             catch
                             {
                             }
                             try
                             {
-                                clsv.HomeAddress_Street = mappicontact.PhysicalAddresses.HomeAddress.Street;
+                                clsv.HomeAddress_Street = mapiContact.PhysicalAddresses.HomeAddress.Street;
                             }
                             catch
                             {
                             }
                             try
                             {
-                                clsv.HomeFax = mappicontact.ElectronicAddresses.HomeFax.FaxNumber;
+                                clsv.HomeFax = mapiContact.ElectronicAddresses.HomeFax.FaxNumber;
                             }
                             catch
                             {
@@ -849,10 +848,10 @@ namespace OLMFileExporter
                                 cls.Incr = -11;
                                 BindGridCalendar(cls);
                             }
-                            MapiCalendar mymappicalendar = null;
+                            MapiCalendar mapiCalendar = null;
                             try
                             {
-                                mymappicalendar = (MapiCalendar)msge.ToMapiMessageItem();
+                                mapiCalendar = (MapiCalendar)msge.ToMapiMessageItem();
                             }
                             catch
                             {
@@ -860,7 +859,7 @@ namespace OLMFileExporter
 
                             CalendarClass clsv = new CalendarClass();
                             string Sendername = msge.SenderName;
-                            string Subject = mymappicalendar.Subject;
+                            string Subject = mapiCalendar.Subject;
                             if (Sendername == null)
                             {
                                 Sendername = msge.SenderEmailAddress;
@@ -877,14 +876,14 @@ namespace OLMFileExporter
                             clsv.Subject = Subject;
                             try
                             {
-                                clsv.Body = mymappicalendar.Body;
+                                clsv.Body = mapiCalendar.Body;
                             }
                             catch { }
                             try
                             {
                                 if (clsv.Body == string.Empty || clsv.Body == null)
                                 {
-                                    clsv.Body = mymappicalendar.BodyHtml;
+                                    clsv.Body = mapiCalendar.BodyHtml;
                                 }
                             }
                             catch { }
@@ -892,36 +891,36 @@ namespace OLMFileExporter
                             {
                                 if (Program.isTimeZoneUsed)
                                 {
-                                    clsv.StartDate = mymappicalendar.StartDate.ToLocalTime().AddHours(Program.hour_timezone).AddMinutes(Program.min_timezone).ToString();
+                                    clsv.StartDate = mapiCalendar.StartDate.ToLocalTime().AddHours(Program.hour_timezone).AddMinutes(Program.min_timezone).ToString();
                                 }
                                 else
                                 {
-                                    clsv.StartDate = mymappicalendar.StartDate.ToLocalTime().ToString();
+                                    clsv.StartDate = mapiCalendar.StartDate.ToLocalTime().ToString();
                                 }
                             }
                             catch
                             {
                                 try
                                 {
-                                    clsv.StartDate = mymappicalendar.StartDate.ToString();
+                                    clsv.StartDate = mapiCalendar.StartDate.ToString();
                                 }
                                 catch { }
                             }
                             try
                             {
 
-                                clsv.Location = mymappicalendar.Location;
+                                clsv.Location = mapiCalendar.Location;
                             }
                             catch { }
                             try
                             {
                                 if (Program.isTimeZoneUsed)
                                 {
-                                    clsv.EndDate = mymappicalendar.EndDate.ToLocalTime().AddHours(Program.hour_timezone).AddMinutes(Program.min_timezone).ToString();
+                                    clsv.EndDate = mapiCalendar.EndDate.ToLocalTime().AddHours(Program.hour_timezone).AddMinutes(Program.min_timezone).ToString();
                                 }
                                 else
                                 {
-                                    clsv.EndDate = mymappicalendar.EndDate.ToLocalTime().ToString();
+                                    clsv.EndDate = mapiCalendar.EndDate.ToLocalTime().ToString();
 
                                 }
                             }
@@ -929,7 +928,7 @@ namespace OLMFileExporter
                             {
                                 try
                                 {
-                                    clsv.EndDate = mymappicalendar.EndDate.ToString();
+                                    clsv.EndDate = mapiCalendar.EndDate.ToString();
                                 }
                                 catch { }
                             }
@@ -945,10 +944,10 @@ namespace OLMFileExporter
                                 cls.Incr = -11;
                                 BindGridTasks(cls);
                             }
-                            MapiTask mymapitask = null;
+                            MapiTask mapiTask = null;
                             try
                             {
-                                mymapitask = (MapiTask)msge.ToMapiMessageItem();
+                                mapiTask = (MapiTask)msge.ToMapiMessageItem();
                             }
                             catch
                             {
@@ -969,7 +968,7 @@ namespace OLMFileExporter
                             { }
                             try
                             {
-                                Subject = mymapitask.Subject.Trim();
+                                Subject = mapiTask.Subject.Trim();
                             }
                             catch { }
 
@@ -990,25 +989,25 @@ namespace OLMFileExporter
                             clsv.Subject = Subject;
                             try
                             {
-                                clsv.Body = mymapitask.Body;
+                                clsv.Body = mapiTask.Body;
                             }
                             catch { }
                             try
                             {
                                 if (clsv.Body == null || clsv.Body == string.Empty)
                                 {
-                                    clsv.Body = mymapitask.BodyHtml;
+                                    clsv.Body = mapiTask.BodyHtml;
                                 }
                             }
                             catch { }
                             try
                             {
-                                clsv.StartDate = mymapitask.StartDate.ToString();
+                                clsv.StartDate = mapiTask.StartDate.ToString();
                             }
                             catch { }
                             try
                             {
-                                clsv.EndDate = mymapitask.DueDate.ToString();
+                                clsv.EndDate = mapiTask.DueDate.ToString();
                             }
                             catch { }
                             BindGridTasks(clsv);
@@ -1022,17 +1021,17 @@ namespace OLMFileExporter
                                 cls.Incr = -11;
                                 BindGridNotes(cls);
                             }
-                            MapiNote mymapinote = null;
+                            MapiNote mapiNote = null;
                             try
                             {
-                                mymapinote = (MapiNote)msge.ToMapiMessageItem();
+                                mapiNote = (MapiNote)msge.ToMapiMessageItem();
                             }
                             catch
                             {
                             }
 
                             NotesClass clsv = new NotesClass();
-                            string Subject = mymapinote.Subject;
+                            string Subject = mapiNote.Subject;
                             if (Subject == null)
                             {
                                 Subject = string.Empty;
@@ -1040,20 +1039,20 @@ namespace OLMFileExporter
                             clsv.Subject = Subject;
                             try
                             {
-                                clsv.Body = mymapinote.Body;
+                                clsv.Body = mapiNote.Body;
                             }
                             catch { }
                             try
                             {
                                 if (clsv.Body == string.Empty || clsv.Body == null)
                                 {
-                                    clsv.Body = mymapinote.BodyHtml;
+                                    clsv.Body = mapiNote.BodyHtml;
                                 }
                             }
                             catch { }
                             try
                             {
-                                clsv.CreationDate = mymapinote.CreationDate.ToString();
+                                clsv.CreationDate = mapiNote.CreationDate.ToString();
                             }
                             catch { }
                             BindGridNotes(clsv);
@@ -1184,8 +1183,7 @@ namespace OLMFileExporter
                             catch { }
                             try
                             {
-                                MapiProperty prop = null;
-                                prop = msge.Properties[MapiPropertyTag.PR_MESSAGE_SIZE];
+                                MapiProperty prop = msge.Properties[MapiPropertyTag.PR_MESSAGE_SIZE];
                                 obj.Size = FileSizeFormatter.FormatSize(BitConverter.ToInt32(prop.Data, 0));
                             }
                             catch { }
@@ -1683,9 +1681,9 @@ namespace OLMFileExporter
                 catch { }
                 try
                 {
-                    if (!string.IsNullOrEmpty(Convert.ToString(FromC)))
+                    if (!string.IsNullOrEmpty(FromC))
                     {
-                        lblFrom.Text = Convert.ToString(FromC);
+                        lblFrom.Text = FromC;
                     }
                 }
                 catch { }
@@ -1986,7 +1984,7 @@ namespace OLMFileExporter
                         dataGridView1.Rows[intC - 1].Cells["HomeAddress_StateOrProvince"].Value = obj.HomeAddress_StateOrProvince;
                         dataGridView1.Rows[intC - 1].Cells["HomeAddress_Street"].Value = obj.HomeAddress_Street;
                         dataGridView1.Rows[intC - 1].Cells["HomeFax"].Value = obj.HomeFax;
-                        ((DataGridViewImageCell)dataGridView1.Rows[intC - 1].Cells["MessageC"]).Value = Resources.contacts;
+                        dataGridView1.Rows[intC - 1].Cells["MessageC"].Value = Resources.contacts;
                         splitContainer3.Panel1Collapsed = true;
                         try
                         {
@@ -2055,11 +2053,11 @@ namespace OLMFileExporter
                         dataGridView1.Rows[intC - 1].Cells["ATTM"].Value = obj.ATT;
                         if (obj.ATT != string.Empty)
                         {
-                            ((DataGridViewImageCell)dataGridView1.Rows[intC - 1].Cells["AttachmentC"]).Value = Resources.attR;
+                            dataGridView1.Rows[intC - 1].Cells["AttachmentC"].Value = Resources.attR;
                         }
                         else
                         {
-                            ((DataGridViewImageCell)dataGridView1.Rows[intC - 1].Cells["AttachmentC"]).Value = Resources.blank;
+                            dataGridView1.Rows[intC - 1].Cells["AttachmentC"].Value = Resources.blank;
                         }
                         try
                         {
@@ -2120,7 +2118,7 @@ namespace OLMFileExporter
                         dataGridView1.Rows[intC - 1].Cells["StartDate"].Value = obj.StartDate;
                         dataGridView1.Rows[intC - 1].Cells["EndDate"].Value = obj.EndDate;
                         dataGridView1.Rows[intC - 1].Cells["Location"].Value = obj.Location;
-                        ((DataGridViewImageCell)dataGridView1.Rows[intC - 1].Cells["MessageC"]).Value = Resources.calendars;
+                        dataGridView1.Rows[intC - 1].Cells["MessageC"].Value = Resources.calendars;
                         try
                         {
                             if (!isPreview)
@@ -2628,7 +2626,7 @@ namespace OLMFileExporter
             }
         }
 
-        private void PrintRecursive(TreeNode treeNode)
+        private void AddCheckedFolders(TreeNode treeNode)
         {
             try
             {
@@ -2637,12 +2635,12 @@ namespace OLMFileExporter
                     Program.arrSelectedFolders.Add(treeNode.FullPath.Replace("OLM File\\", string.Empty));
                 }                
 
-                // Print each node recursively.
+                // Add each checked node recursively.
                 foreach (TreeNode tn in treeNode.Nodes)
                 {
                     try
                     {
-                        PrintRecursive(tn);
+                        AddCheckedFolders(tn);
                     }
                     catch
                     {
@@ -2654,18 +2652,18 @@ namespace OLMFileExporter
             }
         }
 
-        private void CallRecursive(TreeView treeView)
+        private void ReadCheckedFolders(TreeView treeView)
         {
             try
             {
                 Program.arrSelectedFolders.Clear();
-                // Print each node recursively.
+                // Add each checked node recursively.
                 TreeNodeCollection nodes = treeView.Nodes;
                 foreach (TreeNode n in nodes)
                 {
                     try
                     {
-                        PrintRecursive(n);
+                        AddCheckedFolders(n);
                     }
                     catch
                     {
@@ -2684,9 +2682,9 @@ namespace OLMFileExporter
             catch
             {
             }
-            CallRecursive(treeViewLeftMenu);
-            var ConvertForm = new OLMFileExporter.ConvertForm();
-            ConvertForm.ShowDialog();
+            ReadCheckedFolders(treeViewLeftMenu);
+            var convertForm = new ConvertForm();
+            convertForm.ShowDialog();
 
         }
         private void linkLog_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -2699,7 +2697,7 @@ namespace OLMFileExporter
             this.btnSave_Click(null,null);
         }
 
-        private void dataGridView2_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        private void dataGridView1_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             try
             {
@@ -2806,7 +2804,7 @@ namespace OLMFileExporter
            
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             try
             {
@@ -3197,7 +3195,7 @@ namespace OLMFileExporter
             this.dataGridView1.Size = new System.Drawing.Size(1072, 338);
             this.dataGridView1.TabIndex = 0;
             this.dataGridView1.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellEnter);
-            this.dataGridView1.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dataGridView2_CellPainting);
+            this.dataGridView1.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dataGridView1_CellPainting);
             // 
             // MessageC
             // 
@@ -3798,7 +3796,7 @@ namespace OLMFileExporter
             this.Text = "OLM File Exporter";
             this.Load += new System.EventHandler(this.MainForm_Shown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.panel2.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
