@@ -167,7 +167,7 @@ namespace OLMFileExporter
             this.rdPST.TabIndex = 8;
             this.rdPST.Text = "Convert to PST";
             this.rdPST.UseVisualStyleBackColor = true;
-            this.rdPST.Click += new System.EventHandler(this.rdPST_Click_1);
+            this.rdPST.Click += new System.EventHandler(this.rdPST_Click);
             // 
             // rdMBox
             // 
@@ -195,7 +195,7 @@ namespace OLMFileExporter
             this.rdMSG.TabIndex = 4;
             this.rdMSG.Text = "MSG File Format (*.msg)";
             this.rdMSG.UseVisualStyleBackColor = true;
-            this.rdMSG.Click += new System.EventHandler(this.rdPST_Click_1);
+            this.rdMSG.Click += new System.EventHandler(this.rdPST_Click);
             // 
             // rdEMLx
             // 
@@ -209,7 +209,7 @@ namespace OLMFileExporter
             this.rdEMLx.TabIndex = 3;
             this.rdEMLx.Text = "EMLx File  Format (*.emlx)";
             this.rdEMLx.UseVisualStyleBackColor = true;
-            this.rdEMLx.Click += new System.EventHandler(this.rdPST_Click_1);
+            this.rdEMLx.Click += new System.EventHandler(this.rdPST_Click);
             // 
             // rdEML
             // 
@@ -223,7 +223,7 @@ namespace OLMFileExporter
             this.rdEML.TabIndex = 2;
             this.rdEML.Text = "EML File  Format (*.eml)";
             this.rdEML.UseVisualStyleBackColor = true;
-            this.rdEML.Click += new System.EventHandler(this.rdPST_Click_1);
+            this.rdEML.Click += new System.EventHandler(this.rdPST_Click);
             // 
             // progressBar2
             // 

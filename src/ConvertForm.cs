@@ -213,7 +213,7 @@ namespace OLMFileExporter
             rdMultiple.Checked = true;
             grpMBox.Enabled = true;
         }
-        private void rdPST_Click_1(object sender, EventArgs e)
+        private void rdPST_Click(object sender, EventArgs e)
         {
             txtOutput.Visible = true;
             btnBrowse.Visible = true;
